@@ -155,6 +155,7 @@ partial class FormAddRss
         checkBoxNinsyo.TabIndex = 0;
         checkBoxNinsyo.Text = "認証を利用する(&N)";
         checkBoxNinsyo.UseVisualStyleBackColor = true;
+        checkBoxNinsyo.CheckedChanged += checkBoxNinsyo_CheckedChanged;
         // 
         // buttonOk
         // 

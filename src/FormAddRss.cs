@@ -73,6 +73,19 @@ public partial class FormAddRss : Form
     }
 
     /// <summary>
+    /// 認証を利用するチェック変更時のイベント(ユーザ名とパスワードを入力可能にする)
+    /// </summary>
+    /// <param name="sender">(未使用)</param>
+    /// <param name="e">(未使用)</param>
+    private void checkBoxNinsyo_CheckedChanged(object sender, EventArgs e)
+    {
+        this.labelUser.Enabled = this.checkBoxNinsyo.Checked;
+        this.textBoxUser.Enabled = this.checkBoxNinsyo.Checked;
+        this.labelPassword.Enabled = this.checkBoxNinsyo.Checked;
+        this.textBoxPassword.Enabled = this.checkBoxNinsyo.Checked;
+    }
+
+    /// <summary>
     /// OK押下時のイベント
     /// </summary>
     /// <param name="sender">(未使用)</param>

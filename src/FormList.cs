@@ -384,7 +384,7 @@ namespace RssNewsFlash
                         Process.Start(new ProcessStartInfo
                         {
                             FileName = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"\Google\Chrome\Application\chrome.exe",
-                            ArgumentList = { url }
+                            Arguments = FormMain.QuoteArgument(url)
                         });
                         break;
 
@@ -393,7 +393,7 @@ namespace RssNewsFlash
                         Process.Start(new ProcessStartInfo
                         {
                             FileName = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86) + @"\Microsoft\Edge\Application\msedge.exe",
-                            ArgumentList = { url }
+                            Arguments = FormMain.QuoteArgument(url)
                         });
                         break;
 
@@ -402,7 +402,7 @@ namespace RssNewsFlash
                         Process.Start(new ProcessStartInfo
                         {
                             FileName = FormMain.webBrowserExe.Trim(),
-                            ArgumentList = { url }
+                            Arguments = FormMain.QuoteArgument(url)
                         });
                         break;
                 }

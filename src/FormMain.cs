@@ -709,7 +709,7 @@ namespace RssNewsFlash
         /// </summary>
         /// <param name="value">引数の値</param>
         /// <returns>引用符で囲んだ引数</returns>
-        private static string QuoteArgument(string value)
+        internal static string QuoteArgument(string value)
         {
             // A backslash run directly before a quote is doubled and the quote itself is escaped.
             // For example, a"b becomes a\"b and a\"b becomes a\\\"b.

@@ -14,6 +14,7 @@ namespace RssNewsFlash
 		public FormSetting()
 		{
 			InitializeComponent();
+			changeLanguage();
 		}
 
 		int viewMsgType = 0;
@@ -35,7 +36,6 @@ namespace RssNewsFlash
 		bool suppressSpeechApiComboEvent = false;
 		bool suppressSpeechVoiceComboEvent = false;
 
-		private System.ComponentModel.IContainer components;
 		public System.Windows.Forms.TabControl tabControl1;
 		private System.Windows.Forms.TabPage tabPage1;
 		private System.Windows.Forms.TabPage tabPage2;
@@ -746,7 +746,7 @@ namespace RssNewsFlash
 				checkBoxSpeech.Enabled = false;
 				pictureBoxWarningSpeech.Visible = true;
 				labelWarningSpeech.Visible = true;
-				labelWarningSpeech.Text = Resources.speechErrorMessage.Replace("\\r\\n", Environment.NewLine);
+				labelWarningSpeech.Text = Properties.Resources.speechErrorMessage.Replace("\\r\\n", Environment.NewLine);
 			}
 			PopulateSpeechVoiceList();
 			UpdateSpeechApiEnabled();
@@ -812,6 +812,817 @@ namespace RssNewsFlash
 			// OK applies the changes through the Update handler and then closes the form.
 			buttonUpdate_Click(sender, e);
 			Close();
+		}
+
+		//キャンセルボタン
+		private void buttonCancel_Click(object sender, EventArgs e)
+		{
+			// 反映せずに閉じる。選択中に切り替えた表示言語は元に戻す。
+			LocalizationHelper.SetLanguage(Program.language);
+			changeLanguage();
+			Close();
+		}
+
+		//更新ボタン
+		private void buttonUpdate_Click(object sender, EventArgs e)
+		{
+			//RSS一覧（並べ替えたRSSも前回チェック時の記事をURLで引き継ぐ）
+			string[,,] newSaveItems = new string[FormMain.rssItemsMax, FormMain.itemMax, 3];
+			for(int i = 0; i < 100; i++)
+			{
+				if(rssItemsWork[i, 1] == null)
+				{
+					break;
+				}
+				for(int old = 0; old < 100; old++)
+				{
+					if(FormMain.rssItems[old, 1] == null)
+					{
+						break;
+					}
+					if(FormMain.rssItems[old, 1] == rssItemsWork[i, 1])
+					{
+						for(int j = 0; j < FormMain.itemMax; j++)
+						{
+							newSaveItems[i, j, 0] = FormMain.saveItems[old, j, 0];
+							newSaveItems[i, j, 1] = FormMain.saveItems[old, j, 1];
+							newSaveItems[i, j, 2] = FormMain.saveItems[old, j, 2];
+						}
+						break;
+					}
+				}
+			}
+			// 最後の行より後ろはワークがnullなのでそのままnullになる
+			for(int i = 0; i < 100; i++)
+			{
+				FormMain.rssItems[i, 0] = rssItemsWork[i, 0];
+				FormMain.rssItems[i, 1] = rssItemsWork[i, 1];
+				FormMain.rssItems[i, 2] = rssItemsWork[i, 2];
+				FormMain.rssItems[i, 3] = rssItemsWork[i, 3];
+				FormMain.rssItemsCheck[i] = rssItemsCheckWork[i];
+			}
+			FormMain.saveItems = newSaveItems;
+
+			//表示
+			FormMain.viewMsgType = radioButtonBalloon.Checked ? 2 : 1;
+			setViewSettings();
+			FormMain.viewToolTip = checkBoxViewToolTip.Checked;
+
+			//最新ニュース起動アプリ
+			FormMain.aplFlg = aplFlg;
+			FormMain.aplHideFlg = aplHideFlg;
+			FormMain.aplFile = textBoxAplFile.Text;
+			FormMain.aplArg = textBoxArgument.Text;
+
+			//Rss取得間隔・表示時間
+			FormMain.checkMin = (int)numericUpDownCheckMin.Value;
+			FormMain.viewSec = (int)numericUpDownViewSec.Value;
+
+			//当日分のみ
+			FormMain.todayOnlyFlg = checkBoxTodayOnly.Checked;
+
+			//効果音
+			FormMain.soundFlg = checkBoxSound.Checked;
+			FormMain.soundFile = textBoxSoundFile.Text;
+
+			//条件・正規表現（チェックなしは空文字）
+			FormMain.rssTitle = checkBoxTitle.Checked ? textBoxTitle.Text : "";
+			FormMain.regularExpression = checkBoxRegularExpression.Checked ? textBoxRegularExpression.Text : "";
+
+			//エラー発生時のメッセージ表示
+			FormMain.ErrorShowFlg = checkBoxErrorShow.Checked;
+
+			//読みあげ機能
+			FormMain.speechFlg = checkBoxSpeech.Checked;
+			FormMain.speechApiMode = comboBoxSpeechApi.SelectedIndex;
+			if(FormMain.speechApiMode == 1)
+			{
+				FormMain.speechVoiceNameNew = Convert.ToString(comboBoxSpeechVoice.SelectedItem);
+			}
+			else
+			{
+				FormMain.speechVoiceNameOld = Convert.ToString(comboBoxSpeechVoice.SelectedItem);
+			}
+
+			//繰り返し表示
+			FormMain.repeatDisplayFlg = checkBoxRepeatDisplay.Checked;
+			FormMain.repeatDisplayCnt = (int)numericUpDownRepeatDisplayCnt.Value;
+
+			//タブ４
+			FormMain.numOfPane = radioButtonPain2.Checked ? 2 : 3;
+			FormMain.convGmtFlg = checkBoxGmt.Checked;
+
+			//WEBブラウザ
+			if(radioButtonWebBrowser7.Checked)
+			{
+				FormMain.webBrowserExe = "chrome";
+			}
+			else if(radioButtonWebBrowser8.Checked)
+			{
+				FormMain.webBrowserExe = "edge";
+			}
+			else if(radioButtonWebBrowser3.Checked)
+			{
+				FormMain.webBrowserExe = "firefox";
+			}
+			else if(radioButtonWebBrowser5.Checked)
+			{
+				FormMain.webBrowserExe = textBoxWebBrowserExe.Text;
+			}
+			else
+			{
+				FormMain.webBrowserExe = "";
+			}
+
+			//起動時処理
+			FormMain.startupRssCheckFlg = checkBoxStartup.Checked;
+			FormMain.startupCnt = (int)numericUpDownStartup.Value;
+			FormMain.startupSleepFlg = checkBoxStartupSleep.Checked;
+			FormMain.startupSleepTime = (int)numericUpDownStartupSleep.Value;
+
+			//表示言語
+			Program.language = languageCodes[comboBoxLanguage.SelectedIndex];
+			LocalizationHelper.SetLanguage(Program.language);
+
+			FormMain.SaveSettings();
+		}
+
+		//字幕の書式をFormMainに設定する（更新と表示テストで使う）
+		private void setViewSettings()
+		{
+			FormMain.fontName = fontName;
+			FormMain.fontSize = fontSize;
+			FormMain.fontBold = fontBold;
+			FormMain.fontItalic = fontItalic;
+			FormMain.fontColor = fontColor;
+			FormMain.fuchiColor = fuchiColor;
+			FormMain.fuchiFlg = fuchiFlg;
+			FormMain.fuchiSize = (int)numericUpDownFuchiSize.Value;
+			FormMain.antiAliaFlg = checkBoxAntiAlias.Checked;
+			FormMain.ellipsisCharacterType = radioButtonEllipsisCharacter.Checked ? 2 : 1;
+			FormMain.scrollFlg = checkBoxScroll.Checked;
+			FormMain.scrollSpeed = trackBarScroll.Value;
+		}
+
+		//追加ボタン
+		private void buttonAdd_Click(object sender, EventArgs e)
+		{
+			addItem();
+		}
+
+		private void 追加AToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			addItem();
+		}
+
+		private void 修正UToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			updateItem();
+		}
+
+		private void 削除DToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			delItem();
+		}
+
+		private void 全てチェックToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			// チェック状態のワークはItemCheckedで更新される
+			foreach(ListViewItem lvi in listViewRss.Items)
+			{
+				lvi.Checked = true;
+			}
+		}
+
+		private void 全てチェック解除ToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			foreach(ListViewItem lvi in listViewRss.Items)
+			{
+				lvi.Checked = false;
+			}
+		}
+
+		private void listViewRss_DoubleClick(object sender, EventArgs e)
+		{
+			updateItem();
+		}
+
+		private void listViewRss_KeyDown(object sender, KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Delete)
+			{
+				delItem();
+			}
+		}
+
+		private void listViewRss_ItemChecked(object sender, ItemCheckedEventArgs e)
+		{
+			rssItemsCheckWork[e.Item.Index] = e.Item.Checked;
+		}
+
+		private void listViewRss_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// 上下移動は１件選択時のみ
+			bool one = listViewRss.SelectedItems.Count == 1;
+			buttonUp.Enabled = one && listViewRss.SelectedItems[0].Index > 0;
+			buttonDown.Enabled = one && listViewRss.SelectedItems[0].Index < listViewRss.Items.Count - 1;
+		}
+
+		//URLのドラッグ＆ドロップ
+		private void listViewRss_DragEnter(object sender, DragEventArgs e)
+		{
+			if(e.Data.GetDataPresent("UniformResourceLocator"))
+			{
+				e.Effect = DragDropEffects.Link;
+			}
+			else
+			{
+				e.Effect = DragDropEffects.None;
+			}
+		}
+
+		private void listViewRss_DragDrop(object sender, DragEventArgs e)
+		{
+			try
+			{
+				string url = e.Data.GetData(DataFormats.Text).ToString();
+				RssOrHtmItemAdd(url, "", "", "");
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		//上へ
+		private void buttonUp_Click(object sender, EventArgs e)
+		{
+			int idx = listViewRss.SelectedItems[0].Index;
+			swapItem(idx, idx - 1);
+			listViewRss.Items[idx - 1].Selected = true;
+			listViewRss.Focus();
+		}
+
+		//下へ
+		private void buttonDown_Click(object sender, EventArgs e)
+		{
+			int idx = listViewRss.SelectedItems[0].Index;
+			swapItem(idx, idx + 1);
+			listViewRss.Items[idx + 1].Selected = true;
+			listViewRss.Focus();
+		}
+
+		//RSS一覧ワークの２行を入れ替える
+		private void swapItem(int a, int b)
+		{
+			for(int i = 0; i < 4; i++)
+			{
+				string s = rssItemsWork[a, i];
+				rssItemsWork[a, i] = rssItemsWork[b, i];
+				rssItemsWork[b, i] = s;
+			}
+			bool chk = rssItemsCheckWork[a];
+			rssItemsCheckWork[a] = rssItemsCheckWork[b];
+			rssItemsCheckWork[b] = chk;
+			refListView();
+		}
+
+		//表示方式
+		private void radioButtonSuper_CheckedChanged(object sender, EventArgs e)
+		{
+			if(radioButtonSuper.Checked)
+			{
+				viewMsgType = 1;
+				syoshikiMask(true);
+			}
+			numericUpDownViewSec_ValueChanged(sender, e);
+		}
+
+		private void radioButtonBalloon_CheckedChanged(object sender, EventArgs e)
+		{
+			if(radioButtonBalloon.Checked)
+			{
+				viewMsgType = 2;
+				syoshikiMask(false);
+			}
+			numericUpDownViewSec_ValueChanged(sender, e);
+		}
+
+		//画面幅超えした場合
+		private void radioButtonMultiLine_CheckedChanged(object sender, EventArgs e)
+		{
+			if(radioButtonMultiLine.Checked)
+			{
+				ellipsisCharacterType = 1;
+			}
+		}
+
+		private void radioButtonEllipsisCharacter_CheckedChanged(object sender, EventArgs e)
+		{
+			if(radioButtonEllipsisCharacter.Checked)
+			{
+				ellipsisCharacterType = 2;
+			}
+		}
+
+		//流れる文字
+		private void checkBoxScroll_CheckedChanged(object sender, EventArgs e)
+		{
+			// 書式パネルが無効の間は速度も無効のまま
+			bool flg = checkBoxScroll.Enabled && checkBoxScroll.Checked;
+			labelScrollSpeed.Enabled = flg;
+			labelScrollSlow.Enabled = flg;
+			labelScrollFast.Enabled = flg;
+			trackBarScroll.Enabled = flg;
+		}
+
+		//フォント変更
+		private void buttonChange_Click(object sender, EventArgs e)
+		{
+			FontStyle style = FontStyle.Regular;
+			if(fontBold)
+			{
+				style |= FontStyle.Bold;
+			}
+			if(fontItalic)
+			{
+				style |= FontStyle.Italic;
+			}
+			fontDialog1.Font = new Font(fontName, fontSize, style);
+			if(fontDialog1.ShowDialog() == DialogResult.OK)
+			{
+				fontName = fontDialog1.Font.Name;
+				fontSize = fontDialog1.Font.Size;
+				fontBold = fontDialog1.Font.Bold;
+				fontItalic = fontDialog1.Font.Italic;
+				labelFont.Text = fontName + " , " + fontSize.ToString();
+				if(fontBold)
+				{
+					labelFont.Text = labelFont.Text + " , Bold";
+				}
+				if(fontItalic)
+				{
+					labelFont.Text = labelFont.Text + " , Italic";
+				}
+			}
+		}
+
+		//フォントカラー
+		private void buttonFontColor_Click(object sender, EventArgs e)
+		{
+			colorDialog1.Color = fontColor;
+			if(colorDialog1.ShowDialog() == DialogResult.OK)
+			{
+				fontColor = colorDialog1.Color;
+				buttonFontColor.BackColor = fontColor;
+				buttonFontColor.ForeColor = Color.FromArgb(255 - fontColor.R, 255 - fontColor.G, 255 - fontColor.B);
+			}
+		}
+
+		//縁取りカラー
+		private void buttonFuchiColor_Click(object sender, EventArgs e)
+		{
+			colorDialog1.Color = fuchiColor;
+			if(colorDialog1.ShowDialog() == DialogResult.OK)
+			{
+				fuchiColor = colorDialog1.Color;
+				buttonFuchiColor.BackColor = fuchiColor;
+				buttonFuchiColor.ForeColor = Color.FromArgb(255 - fuchiColor.R, 255 - fuchiColor.G, 255 - fuchiColor.B);
+			}
+		}
+
+		//縁取り
+		private void checkBoxFuchi_CheckedChanged(object sender, EventArgs e)
+		{
+			fuchiFlg = checkBoxFuchi.Checked;
+			buttonFuchiColor.Enabled = fuchiFlg;
+			numericUpDownFuchiSize.Enabled = fuchiFlg;
+		}
+
+		//表示位置座標
+		private void refreshLabelDisplayCoordinates()
+		{
+			labelDisplayCoordinatesValue.Text = FormMain.MainForm.Left + " , " + FormMain.MainForm.Top;
+		}
+
+		//表示位置を元に戻す
+		private void buttonMoveDefault_Click(object sender, EventArgs e)
+		{
+			FormMain.MainForm.Left = 0;
+			FormMain.MainForm.Top = 0;
+			refreshLabelDisplayCoordinates();
+		}
+
+		//表示テスト
+		private void buttonViewTest_Click(object sender, EventArgs e)
+		{
+			string sample = LocalizationHelper.IsJapanese ? "これは速報表示のテストです。" : "This is a test of the news flash display.";
+			if(radioButtonBalloon.Checked)
+			{
+				FormMain.MainForm.notifyIcon1.ShowBalloonTip((int)numericUpDownViewSec.Value * 1000, Application.ProductName, sample, ToolTipIcon.Info);
+				return;
+			}
+
+			// 保存済みの書式を退避して、画面の書式で表示する
+			string bkFontName = FormMain.fontName;
+			float bkFontSize = FormMain.fontSize;
+			bool bkFontBold = FormMain.fontBold;
+			bool bkFontItalic = FormMain.fontItalic;
+			Color bkFontColor = FormMain.fontColor;
+			Color bkFuchiColor = FormMain.fuchiColor;
+			bool bkFuchiFlg = FormMain.fuchiFlg;
+			int bkFuchiSize = FormMain.fuchiSize;
+			bool bkAntiAliaFlg = FormMain.antiAliaFlg;
+			int bkEllipsisCharacterType = FormMain.ellipsisCharacterType;
+			bool bkScrollFlg = FormMain.scrollFlg;
+			int bkScrollSpeed = FormMain.scrollSpeed;
+
+			Enabled = false;
+			setViewSettings();
+			FormMain.paintMessage = sample;
+			FormMain.MainForm.FrmRefresh();
+			// スクロールは表示し終わっているので、それ以外を３秒表示する
+			if(!FormMain.scrollFlg)
+			{
+				for(int i = 0; i < 30; i++)
+				{
+					System.Threading.Thread.Sleep(100);
+					Application.DoEvents();
+				}
+			}
+			FormMain.paintMessage = null;
+			FormMain.MainForm.FrmRefresh();
+
+			FormMain.fontName = bkFontName;
+			FormMain.fontSize = bkFontSize;
+			FormMain.fontBold = bkFontBold;
+			FormMain.fontItalic = bkFontItalic;
+			FormMain.fontColor = bkFontColor;
+			FormMain.fuchiColor = bkFuchiColor;
+			FormMain.fuchiFlg = bkFuchiFlg;
+			FormMain.fuchiSize = bkFuchiSize;
+			FormMain.antiAliaFlg = bkAntiAliaFlg;
+			FormMain.ellipsisCharacterType = bkEllipsisCharacterType;
+			FormMain.scrollFlg = bkScrollFlg;
+			FormMain.scrollSpeed = bkScrollSpeed;
+			Enabled = true;
+		}
+
+		//外部アプリケーション
+		private void checkBoxAplUse_CheckedChanged(object sender, EventArgs e)
+		{
+			aplFlg = checkBoxAplUse.Checked;
+			labelAplFile.Enabled = aplFlg;
+			textBoxAplFile.Enabled = aplFlg;
+			labelArgument.Enabled = aplFlg;
+			textBoxArgument.Enabled = aplFlg;
+			labelArgumentMemo.Enabled = aplFlg;
+			checkBoxHide.Enabled = aplFlg;
+		}
+
+		private void checkBoxHide_CheckedChanged(object sender, EventArgs e)
+		{
+			aplHideFlg = checkBoxHide.Checked;
+		}
+
+		//更新間隔の警告（10分未満）
+		private void numericUpDownCheckMin_ValueChanged(object sender, EventArgs e)
+		{
+			bool warning = numericUpDownCheckMin.Value < 10;
+			pictureBoxWarningCheckMin.Visible = warning;
+			labelWarningCheckMin.Visible = warning;
+		}
+
+		//表示時間の警告（バルーンで30秒超）
+		private void numericUpDownViewSec_ValueChanged(object sender, EventArgs e)
+		{
+			bool warning = numericUpDownViewSec.Value > 30 && radioButtonBalloon.Checked;
+			pictureBoxWarningViewSec.Visible = warning;
+			labelWarningViewSec.Visible = warning;
+		}
+
+		//効果音
+		private void checkBoxSound_CheckedChanged(object sender, EventArgs e)
+		{
+			labelSoundFile.Enabled = checkBoxSound.Checked;
+			textBoxSoundFile.Enabled = checkBoxSound.Checked;
+			buttonSoundFile.Enabled = checkBoxSound.Checked;
+		}
+
+		private void buttonSoundFile_Click(object sender, EventArgs e)
+		{
+			openFileDialog1.FileName = textBoxSoundFile.Text;
+			openFileDialog1.Filter = "WAV (*.wav)|*.wav|(*.*)|*.*";
+			if(openFileDialog1.ShowDialog() == DialogResult.OK)
+			{
+				textBoxSoundFile.Text = openFileDialog1.FileName;
+			}
+		}
+
+		//条件
+		private void checkBoxTitle_CheckedChanged(object sender, EventArgs e)
+		{
+			textBoxTitle.Enabled = checkBoxTitle.Checked;
+			labelTitle.Enabled = checkBoxTitle.Checked;
+		}
+
+		//正規表現
+		private void checkBoxRegularExpression_CheckedChanged(object sender, EventArgs e)
+		{
+			textBoxRegularExpression.Enabled = checkBoxRegularExpression.Checked;
+			labelRegularExpression.Enabled = checkBoxRegularExpression.Checked;
+		}
+
+		//繰り返し表示
+		private void checkBoxRepeatDisplay_CheckedChanged(object sender, EventArgs e)
+		{
+			labelRepeatDisplay1.Enabled = checkBoxRepeatDisplay.Checked;
+			labelRepeatDisplay2.Enabled = checkBoxRepeatDisplay.Checked;
+			numericUpDownRepeatDisplayCnt.Enabled = checkBoxRepeatDisplay.Checked;
+		}
+
+		//読みあげ機能
+		private void checkBoxSpeech_CheckedChanged(object sender, EventArgs e)
+		{
+			UpdateSpeechApiEnabled();
+		}
+
+		//音声タイプ一覧（0:.NET Framework, 1:OneCore）
+		private void PopulateSpeechApiList()
+		{
+			suppressSpeechApiComboEvent = true;
+			comboBoxSpeechApi.Items.Clear();
+			comboBoxSpeechApi.Items.Add(Properties.Resources.SettingOperationSpeechApiOld);
+			comboBoxSpeechApi.Items.Add(Properties.Resources.SettingOperationSpeechApiNew);
+			comboBoxSpeechApi.SelectedIndex = FormMain.speechApiMode;
+			suppressSpeechApiComboEvent = false;
+		}
+
+		//音声一覧（保存されている音声を選択。無い場合は未選択＝既定の音声）
+		private void PopulateSpeechVoiceList()
+		{
+			suppressSpeechVoiceComboEvent = true;
+			comboBoxSpeechVoice.Items.Clear();
+			int mode = comboBoxSpeechApi.SelectedIndex;
+			foreach(string name in ClassTextToSpeech.GetVoiceNames(mode))
+			{
+				comboBoxSpeechVoice.Items.Add(name);
+			}
+			string voice = mode == 1 ? FormMain.speechVoiceNameNew : FormMain.speechVoiceNameOld;
+			comboBoxSpeechVoice.SelectedIndex = comboBoxSpeechVoice.Items.IndexOf(voice);
+			suppressSpeechVoiceComboEvent = false;
+		}
+
+		//読みあげ設定の有効・無効
+		private void UpdateSpeechApiEnabled()
+		{
+			bool flg = checkBoxSpeech.Enabled && checkBoxSpeech.Checked;
+			labelSpeechApi.Enabled = flg;
+			comboBoxSpeechApi.Enabled = flg;
+			labelSpeechVoice.Enabled = flg;
+			comboBoxSpeechVoice.Enabled = flg;
+			buttonSpeechTest.Enabled = flg;
+		}
+
+		private void comboBoxSpeechApi_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if(suppressSpeechApiComboEvent)
+			{
+				return;
+			}
+			PopulateSpeechVoiceList();
+		}
+
+		private void comboBoxSpeechVoice_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if(suppressSpeechVoiceComboEvent)
+			{
+				return;
+			}
+			// 前の音声のテスト読み上げを止める
+			ClassTextToSpeech.Stop();
+		}
+
+		//読みあげテスト
+		private void buttonSpeechTest_Click(object sender, EventArgs e)
+		{
+			ClassTextToSpeech.Stop();
+			ClassTextToSpeech.Speak(Properties.Resources.SettingOperationSpeechTestSample, comboBoxSpeechApi.SelectedIndex, Convert.ToString(comboBoxSpeechVoice.SelectedItem));
+		}
+
+		//WEBブラウザ
+		private void radioButtonWebBrowser1_CheckedChanged(object sender, EventArgs e)
+		{
+			etcWebBrowserMask(radioButtonWebBrowser5.Checked);
+		}
+
+		private void radioButtonWebBrowser7_CheckedChanged(object sender, EventArgs e)
+		{
+			etcWebBrowserMask(radioButtonWebBrowser5.Checked);
+		}
+
+		private void radioButtonWebBrowser8_CheckedChanged(object sender, EventArgs e)
+		{
+			etcWebBrowserMask(radioButtonWebBrowser5.Checked);
+		}
+
+		private void radioButtonWebBrowser3_CheckedChanged(object sender, EventArgs e)
+		{
+			etcWebBrowserMask(radioButtonWebBrowser5.Checked);
+		}
+
+		private void radioButtonWebBrowser5_CheckedChanged(object sender, EventArgs e)
+		{
+			etcWebBrowserMask(radioButtonWebBrowser5.Checked);
+		}
+
+		private void buttonWebBrowserFileOpen_Click(object sender, EventArgs e)
+		{
+			openFileDialog1.FileName = textBoxWebBrowserExe.Text;
+			openFileDialog1.Filter = "(*.exe)|*.exe|(*.*)|*.*";
+			if(openFileDialog1.ShowDialog() == DialogResult.OK)
+			{
+				textBoxWebBrowserExe.Text = openFileDialog1.FileName;
+			}
+		}
+
+		//起動時処理
+		private void checkBoxStartup_CheckedChanged(object sender, EventArgs e)
+		{
+			labelStartup.Enabled = checkBoxStartup.Checked;
+			numericUpDownStartup.Enabled = checkBoxStartup.Checked;
+		}
+
+		private void checkBoxStartupSleep_CheckedChanged(object sender, EventArgs e)
+		{
+			labelStartupSleep.Enabled = checkBoxStartupSleep.Checked;
+			numericUpDownStartupSleep.Enabled = checkBoxStartupSleep.Checked;
+		}
+
+		//スタートアップ登録
+		private void checkBoxAddStartup_CheckedChanged(object sender, EventArgs e)
+		{
+			if(!frmLoadFlg)
+			{
+				return;
+			}
+			if(checkBoxAddStartup.Checked)
+			{
+				StartupHelper.Register(appName);
+			}
+			else
+			{
+				StartupHelper.Unregister(appName);
+			}
+		}
+
+		//表示言語（コードと表示名）
+		static readonly string[] languageCodes = { "ja", "en" };
+		static readonly string[] languageNames = { "日本語", "English" };
+
+		//表示言語のプルダウン（未設定はシステムの言語を選択）
+		private void PopulateLanguageComboBox()
+		{
+			comboBoxLanguage.Items.Clear();
+			comboBoxLanguage.Items.AddRange(languageNames);
+			string code = Program.language;
+			if(string.IsNullOrEmpty(code))
+			{
+				code = LocalizationHelper.DetectSystemLanguage();
+			}
+			comboBoxLanguage.SelectedIndex = Array.IndexOf(languageCodes, code);
+		}
+
+		private void comboBoxLanguage_DrawItem(object sender, DrawItemEventArgs e)
+		{
+			if(e.Index < 0)
+			{
+				return;
+			}
+			e.DrawBackground();
+			using(Brush brush = new SolidBrush(e.ForeColor))
+			{
+				e.Graphics.DrawString(comboBoxLanguage.Items[e.Index].ToString(), e.Font, brush, e.Bounds);
+			}
+			e.DrawFocusRectangle();
+		}
+
+		//選んだ言語をすぐに画面へ反映する（保存は更新時）
+		private void comboBoxLanguage_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if(!frmLoadFlg)
+			{
+				return;
+			}
+			LocalizationHelper.SetLanguage(languageCodes[comboBoxLanguage.SelectedIndex]);
+			changeLanguage();
+		}
+
+		//言語切替
+		private void changeLanguage()
+		{
+			Text = Properties.Resources.SettingTitle;
+			buttonOk.Text = Properties.Resources.SettingOk;
+			buttonUpdate.Text = Properties.Resources.SettingApply;
+			buttonCancel.Text = Properties.Resources.SettingClose;
+
+			//タブ
+			tabPage1.Text = Properties.Resources.SettingTabRss;
+			tabPage2.Text = Properties.Resources.SettingTabView;
+			tabPage3.Text = Properties.Resources.SettingTabOperation;
+			tabPage4.Text = Properties.Resources.SettingTabBrowser;
+			tabPage5.Text = Properties.Resources.SettingTabBoot;
+
+			//RSS
+			buttonAdd.Text = Properties.Resources.SettingRssAdd;
+			buttonUp.Text = Properties.Resources.SettingRssUp;
+			buttonDown.Text = Properties.Resources.SettingRssDown;
+			columnHeader1.Text = Properties.Resources.SettingRssListcClumnHeader1;
+			columnHeader2.Text = Properties.Resources.SettingRssListcClumnHeader2;
+			追加AToolStripMenuItem.Text = Properties.Resources.SettingRssMenuAdd;
+			修正UToolStripMenuItem.Text = Properties.Resources.SettingRssMenuEdit;
+			削除DToolStripMenuItem.Text = Properties.Resources.SettingRssMenuDelete;
+			全てチェックToolStripMenuItem.Text = Properties.Resources.SettingRssMenuCheck;
+			全てチェック解除ToolStripMenuItem.Text = Properties.Resources.SettingRssMenuUncheck;
+
+			//表示
+			labelViewType.Text = Properties.Resources.SettingViewType;
+			radioButtonBalloon.Text = Properties.Resources.SettingViewTypeApp;
+			radioButtonSuper.Text = Properties.Resources.SettingViewTypeSubtitles;
+			buttonViewTest.Text = Properties.Resources.SettingViewTest;
+			labelFontName.Text = Properties.Resources.SettingViewFont;
+			buttonChange.Text = Properties.Resources.SettingViewFontChange;
+			buttonFontColor.Text = Properties.Resources.SettingViewFontColor;
+			buttonFuchiColor.Text = Properties.Resources.SettingViewFontBorderColor;
+			checkBoxFuchi.Text = Properties.Resources.SettingViewDisplayingBorder;
+			labelFuchiWidth.Text = Properties.Resources.SettingViewBorderWidth;
+			checkBoxAntiAlias.Text = Properties.Resources.SettingViewSmoothText;
+			groupBoxWhenScreenWidth.Text = Properties.Resources.SettingViewWhenScreenWidth;
+			radioButtonMultiLine.Text = Properties.Resources.SettingViewMultipleLines;
+			radioButtonEllipsisCharacter.Text = Properties.Resources.SettingViewOneLine;
+			checkBoxScroll.Text = Properties.Resources.SettingViewScrollingDisplay;
+			labelScrollSpeed.Text = Properties.Resources.SettingViewScrollSpeed;
+			labelScrollSlow.Text = Properties.Resources.SettingViewScrollSlow;
+			labelScrollFast.Text = Properties.Resources.SettingViewScrollFast;
+			labelDisplayCoordinatesTitle.Text = Properties.Resources.SettingViewDisplayPosition;
+			buttonMoveDefault.Text = Properties.Resources.SettingViewRestorePosition;
+			checkBoxViewToolTip.Text = Properties.Resources.SettingViewViewToolTip;
+			checkBoxAplUse.Text = Properties.Resources.SettingViewCallingApplications;
+			labelAplFile.Text = Properties.Resources.SettingViewApplicationFilename;
+			labelArgument.Text = Properties.Resources.SettingViewArgument;
+			labelArgumentMemo.Text = Properties.Resources.SettingViewArgumentMemo;
+			checkBoxHide.Text = Properties.Resources.SettingViewApplicationHide;
+
+			//動作
+			labelCheckInterval.Text = Properties.Resources.SettingOperationCheckInterval;
+			labelIntervalMin.Text = Properties.Resources.SettingOperationCheckMinutes;
+			labelWarningCheckMin.Text = Properties.Resources.SettingOperationWarningCheckMin;
+			labelDisplayTime.Text = Properties.Resources.SettingOperationDisplayTime;
+			labelDisplaySec.Text = Properties.Resources.SettingOperationDisplaySeconds;
+			labelWarningViewSec.Text = Properties.Resources.SettingOperationWarningViewSec;
+			checkBoxTodayOnly.Text = Properties.Resources.SettingOperationTodayOnly;
+			checkBoxErrorShow.Text = Properties.Resources.SettingOperationErrorShow;
+			checkBoxTitle.Text = Properties.Resources.SettingOperationShowTitle;
+			labelTitle.Text = Properties.Resources.SettingOperationTitleFormat;
+			checkBoxSound.Text = Properties.Resources.SettingOperationPlaySound;
+			labelSoundFile.Text = Properties.Resources.SettingOperationSoundFile;
+			checkBoxSpeech.Text = Properties.Resources.SettingOperationSpeech;
+			labelSpeechApi.Text = Properties.Resources.SettingOperationSpeechApi;
+			buttonSpeechTest.Text = Properties.Resources.SettingOperationSpeechTest;
+			checkBoxRegularExpression.Text = Properties.Resources.SettingOperationSpecificString;
+			labelRegularExpression.Text = Properties.Resources.SettingOperationRegularExpression;
+			checkBoxRepeatDisplay.Text = Properties.Resources.SettingOperationRepeatDisplay;
+			labelRepeatDisplay1.Text = Properties.Resources.SettingOperationLatest;
+			labelRepeatDisplay2.Text = Properties.Resources.SettingOperationInHistory;
+			// 音声タイプは選択を変えずに表示名だけ入れ替える
+			if(comboBoxSpeechApi.Items.Count == 2)
+			{
+				suppressSpeechApiComboEvent = true;
+				comboBoxSpeechApi.Items[0] = Properties.Resources.SettingOperationSpeechApiOld;
+				comboBoxSpeechApi.Items[1] = Properties.Resources.SettingOperationSpeechApiNew;
+				suppressSpeechApiComboEvent = false;
+			}
+
+			//ブラウザ
+			groupBoxSimpleBrowser.Text = Properties.Resources.SettingBrowserSimpleBrowser;
+			labelPaneView.Text = Properties.Resources.SettingBrowserPaneView;
+			radioButtonPain2.Text = Properties.Resources.SettingBrowser2Pain;
+			radioButtonPain3.Text = Properties.Resources.SettingBrowser3Pain;
+			checkBoxGmt.Text = Properties.Resources.SettingBrowserGmt2Jp;
+			groupBoxWebBrowser.Text = Properties.Resources.SettingBrowserWebBrowser;
+			labelWebBrowserComment.Text = Properties.Resources.SettingBrowserWebBrowserComment;
+			radioButtonWebBrowser1.Text = Properties.Resources.SettingBrowserDefaultWebBrowser;
+			radioButtonWebBrowser7.Text = Properties.Resources.SettingBrowserGoogleChrome;
+			radioButtonWebBrowser8.Text = Properties.Resources.SettingBrowserMicrofoftEdge;
+			radioButtonWebBrowser3.Text = Properties.Resources.SettingBrowserMozillaFirefox;
+			radioButtonWebBrowser5.Text = Properties.Resources.SettingBrowserOtherWebBrowsers;
+			labelWebBrowserExe.Text = Properties.Resources.SettingBrowserExecutableFiles;
+
+			//起動
+			checkBoxStartupSleep.Text = Properties.Resources.SettingBootStartupSleep;
+			labelStartupSleep.Text = Properties.Resources.SettingBootStartupSleepSeconds;
+			checkBoxStartup.Text = Properties.Resources.SettingBootStartup;
+			labelStartup.Text = Properties.Resources.SettingBootStartupItems;
+			checkBoxAddStartup.Text = Properties.Resources.SettingBootAddStartup;
 		}
 	}
 }
