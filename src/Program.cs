@@ -28,5 +28,7 @@ internal static class Program
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
         Application.Run(new FormMain());
+        // Mono's Application.Exit closes the main window without raising FormClosed, which saves the settings.
+        FormMain.SaveSettings();
     }
 }
