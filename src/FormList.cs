@@ -104,8 +104,9 @@ namespace RssNewsFlash
                         // 一覧表示
                         ListViewItem lvi = listView1.Items.Add(FormMain.historyItem[idx, 0]);
                         lvi.SubItems.Add(FormMain.historyItem[idx, 4]);
-                        // Each date column is added only when that date is present.
-                        if (FormMain.historyItem[idx, 2] != null)
+                        // Each date column is added only when that date is present; an undated article keeps an
+                        // empty date column so that the display time stays in its own column.
+                        if (FormMain.historyItem[idx, 2] != null || FormMain.historyItem[idx, 3] != null)
                         {
                             lvi.SubItems.Add(LocalizationHelper.ReformatDateTime(FormMain.historyItem[idx, 2]));
                         }

@@ -1,0 +1,294 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using Microsoft.Win32;
+using Xunit;
+
+namespace RssNewsFlash.Tests;
+
+public class SettingsTests
+{
+    /// <summary>Opens the settings dialog (its Load runs as on the tray menu's Settings) and returns it.</summary>
+    internal static FormSetting OpenSettings()
+    {
+        var set = new FormSetting();
+        set.Show();
+        Ui.PumpUntil(() => Ui.Field<bool>(set, "frmLoadFlg"), 5000);
+        return set;
+    }
+
+    private static T Get<T>(FormSetting set, string name) => Ui.Field<T>(set, name);
+
+    /// <summary>The settings file's elements of that name.</summary>
+    private static XmlElement[] Saved(string element)
+    {
+        var doc = new XmlDocument();
+        doc.Load(Program.settingFile);
+        return doc.GetElementsByTagName(element).Cast<XmlElement>().ToArray();
+    }
+
+    private static string[] Rows(ListView list) => list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+
+    private static void AddFeed(FormSetting set, string url, string user = "", string password = "")
+    {
+        using var dialogs = new Dialogs().On<FormAddRss>(f =>
+        {
+            f.textBoxUrl.Text = url;
+            f.checkBoxNinsyo.Checked = user != "";
+            f.textBoxUser.Text = f.textBoxUser.Enabled ? user : "";
+            f.textBoxPassword.Text = f.textBoxPassword.Enabled ? password : "";
+            Ui.Raise(f, "buttonOk_Click");
+        });
+        // Mono's WebBrowser loads no page, so RssOrHtmItemAdd waits its 30 s and adds the URL itself.
+        Ui.Raise(set, "buttonAdd_Click");
+    }
+
+    [Fact]
+    public void FeedIsAddedEditedMovedUncheckedDeletedAndSaved()
+    {
+        using var box = new Sandbox();
+        using var server = new FeedServer(box.Dir);
+        box.Write("a.xml", Feeds.Rss2("Feed A", ("A1", "http://a.example/1", null)));
+        box.StartMain();
+        var set = OpenSettings();
+        var list = Get<ListView>(set, "listViewRss");
+
+        AddFeed(set, server.Url + "a.xml");
+        Assert.Equal(new[] { "LormeRia", "Feed A" }, Rows(list));
+
+        using (new Dialogs().On<FormAddRss>(f => { f.textBoxSite.Text = "My A"; Ui.Raise(f, "buttonOk_Click"); }))
+            Ui.Raise(set, "修正UToolStripMenuItem_Click");
+        Ui.Raise(set, "buttonUp_Click");
+        Assert.Equal(new[] { "My A", "LormeRia" }, Rows(list));
+        Assert.True(list.Items[0].Selected);
+        Ui.Raise(set, "buttonDown_Click");
+        Assert.Equal(new[] { "LormeRia", "My A" }, Rows(list));
+        Assert.True(list.Items[1].Selected);
+
+        list.Items[1].Checked = false;
+        list.Items[1].Selected = false;
+        list.Items[0].Selected = true;
+        using (new Dialogs { MessageBoxAnswer = DialogResult.Yes })
+            Ui.Raise(set, "削除DToolStripMenuItem_Click");
+        Assert.Equal(new[] { "My A" }, Rows(list));
+        Ui.Raise(set, "buttonUpdate_Click");
+
+        var rss = Saved("rss").Single();
+        Assert.Equal(new[] { "My A", server.Url + "a.xml", "False" }, new[] { rss.GetAttribute("title"), rss.GetAttribute("uri"), rss.GetAttribute("check") });
+        Assert.Equal("My A", FormMain.rssItems[0, 0]);
+        Assert.Null(FormMain.rssItems[1, 1]);
+    }
+
+    [Fact]
+    public void AddedFeedUserAndPasswordAreSavedWithThePasswordEncrypted()
+    {
+        using var box = new Sandbox();
+        using var server = new FeedServer(box.Dir);
+        box.Write("a.xml", Feeds.Rss2("Feed A"));
+        box.StartMain();
+        var set = OpenSettings();
+
+        AddFeed(set, server.Url + "a.xml", "alice", "s3cret");
+        Ui.Raise(set, "buttonUpdate_Click");
+
+        var rss = Saved("rss")[1];
+        Assert.Equal("alice", rss.GetAttribute("user"));
+        Assert.NotEqual("", rss.GetAttribute("pass"));
+        Assert.NotEqual("s3cret", rss.GetAttribute("pass"));
+    }
+
+    [Fact]
+    public void ViewAndOperationSettingsAreAppliedAndSaved()
+    {
+        using var box = new Sandbox();
+        box.StartMain();
+        var set = OpenSettings();
+
+        // As the font and colour dialogs leave them after OK.
+        var fields = BindingFlags.NonPublic | BindingFlags.Instance;
+        typeof(FormSetting).GetField("fontName", fields).SetValue(set, "DejaVu Sans");
+        typeof(FormSetting).GetField("fontSize", fields).SetValue(set, 18f);
+        typeof(FormSetting).GetField("fontColor", fields).SetValue(set, Color.Yellow);
+        typeof(FormSetting).GetField("fuchiColor", fields).SetValue(set, Color.Blue);
+        Get<RadioButton>(set, "radioButtonBalloon").Checked = true;
+        Get<NumericUpDown>(set, "numericUpDownCheckMin").Value = 15;
+        Get<ComboBox>(set, "comboBoxLanguage").SelectedIndex = 1;
+        Ui.Raise(set, "buttonUpdate_Click");
+
+        Assert.Equal(("DejaVu Sans", 18f, Color.Yellow, Color.Blue), (FormMain.fontName, FormMain.fontSize, FormMain.fontColor, FormMain.fuchiColor));
+        Assert.Equal((2, 15, "en", false), (FormMain.viewMsgType, FormMain.checkMin, Program.language, LocalizationHelper.IsJapanese));
+        var font = Saved("font")[0];
+        Assert.Equal(new[] { "DejaVu Sans", "18", "Yellow", "Blue" }, new[] { "name", "size", "color", "fuchiColor" }.Select(font.GetAttribute));
+        Assert.Equal(new[] { "2", "en" }, new[] { "type", "language" }.Select(Saved("view")[0].GetAttribute));
+        Assert.Equal("15", Saved("check")[0].GetAttribute("minutes"));
+    }
+
+    [Fact]
+    public void ReorderedFeedsKeepTheirSavedArticles()
+    {
+        using var box = new Sandbox();
+        string a = box.Write("a.xml", Feeds.Rss2("A", ("A1", "http://a.example/1", null)));
+        string b = box.Write("b.xml", Feeds.Rss2("B", ("B1", "http://b.example/1", null)));
+        box.Write("setting.xml", "<setting><items><rss title=\"A\" uri=\"" + a + "\" check=\"True\"/><rss title=\"B\" uri=\"" + b +
+            "\" check=\"True\"/></items><view/><font/><application/><check startup=\"False\" viewSecond=\"1\" title=\"\" " +
+            "regularExpression=\"\"/><ticker/><browser/></setting>");
+        box.StartMain();
+        // The first pass only records the articles (no start-up display).
+        Assert.True(Ui.PumpUntil(() => FormMain.saveItems[1, 0, 1] != null));
+
+        var set = OpenSettings();
+        Get<ListView>(set, "listViewRss").Items[1].Selected = true;
+        Ui.Raise(set, "buttonUp_Click");
+        Ui.Raise(set, "buttonUpdate_Click");
+        box.Write("a.xml", Feeds.Rss2("A", ("A2", "http://a.example/2", null), ("A1", "http://a.example/1", null)));
+        FormMain.refreshNowFlg = true;
+
+        Assert.True(Ui.PumpUntil(() => FormMain.historyVersion > 0));
+        Assert.Equal("A2", FormMain.historyItem[0, 0]);
+        Assert.Equal(1, FormMain.historyVersion);
+    }
+
+    [Fact]
+    public void CancelAppliesNothing()
+    {
+        using var box = new Sandbox();
+        box.StartMain();
+        var set = OpenSettings();
+
+        Get<NumericUpDown>(set, "numericUpDownCheckMin").Value = 15;
+        Get<ListView>(set, "listViewRss").Items[0].Checked = false;
+        Get<ComboBox>(set, "comboBoxLanguage").SelectedIndex = 1;
+        Ui.Raise(set, "buttonCancel_Click");
+
+        Assert.Equal((30, true, "ja", true), (FormMain.checkMin, FormMain.rssItemsCheck[0], Program.language, LocalizationHelper.IsJapanese));
+        Assert.False(File.Exists(box.SettingFile));
+    }
+
+    [Fact]
+    public void WarningsShowForShortIntervalsAndLongBalloons()
+    {
+        using var box = new Sandbox();
+        box.StartMain();
+        var set = OpenSettings();
+        set.tabControl1.SelectedTab = Get<TabPage>(set, "tabPage3");
+        var checkMin = Get<NumericUpDown>(set, "numericUpDownCheckMin");
+        var viewSec = Get<NumericUpDown>(set, "numericUpDownViewSec");
+        var checkMinWarning = Get<PictureBox>(set, "pictureBoxWarningCheckMin");
+        var viewSecWarning = Get<PictureBox>(set, "pictureBoxWarningViewSec");
+
+        checkMin.Value = 9;
+        Assert.True(checkMinWarning.Visible);
+        checkMin.Value = 10;
+        Assert.False(checkMinWarning.Visible);
+
+        viewSec.Value = 31;
+        Assert.False(viewSecWarning.Visible);
+        Get<RadioButton>(set, "radioButtonBalloon").Checked = true;
+        Assert.True(viewSecWarning.Visible);
+        viewSec.Value = 30;
+        Assert.False(viewSecWarning.Visible);
+    }
+
+    [Fact]
+    public void StartupBoxRegistersAndRemovesTheProgram()
+    {
+        using var box = new Sandbox();
+        box.StartMain();
+        const string run = @"Software\Microsoft\Windows\CurrentVersion\Run";
+        object before = Registry.CurrentUser.OpenSubKey(run)?.GetValue("RssNewsFlash");
+        StartupHelper.Unregister("RssNewsFlash");
+        try
+        {
+            var set = OpenSettings();
+            var startup = Get<CheckBox>(set, "checkBoxAddStartup");
+            Assert.False(startup.Checked);
+
+            startup.Checked = true;
+            Assert.True(StartupHelper.IsRegistered());
+            startup.Checked = false;
+            Assert.False(StartupHelper.IsRegistered());
+        }
+        finally
+        {
+            if (before != null)
+                using (var key = Registry.CurrentUser.CreateSubKey(run)) key.SetValue("RssNewsFlash", before);
+        }
+    }
+
+    [Fact]
+    public void VersionMenuOpensOneAboutBoxWithNameAndVersion()
+    {
+        using var box = new Sandbox();
+        var main = box.StartMain();
+        // A modal box would block the click: close it so the test fails instead of hanging.
+        using var guard = new Dialogs().On<AboutBox>(f => { if (f.Modal) f.Close(); });
+
+        Ui.Raise(main, "バージョン情報AToolStripMenuItem_Click");
+        Ui.Raise(main, "バージョン情報AToolStripMenuItem_Click");
+
+        var about = Application.OpenForms.OfType<AboutBox>().Single();
+        Assert.True(about.Visible);
+        Assert.Equal("バージョン情報", about.Text);
+        Assert.Equal("RSS News Flash", Ui.Field<Label>(about, "labelProductName").Text);
+        Assert.Contains(typeof(FormMain).Assembly.GetName().Version.ToString(), Ui.Field<Label>(about, "labelVersion").Text);
+    }
+
+    [Fact]
+    public void SelectRssReturnsTheCheckedUrls()
+    {
+        using var box = new Sandbox();
+        string[] urls = { "http://127.0.0.1/rss1", "http://127.0.0.1/rss2", "http://127.0.0.1/atom" };
+        var fsr = new FormSelectRss();
+        fsr.checkedListBoxRss.Items.AddRange(urls);
+
+        using (new Dialogs().On<FormSelectRss>(f =>
+        {
+            f.checkedListBoxRss.SetItemChecked(0, true);
+            f.checkedListBoxRss.SetItemChecked(2, true);
+            Ui.Raise(f, "buttonOk_Click");
+        }))
+            Assert.Equal(DialogResult.OK, fsr.ShowDialog());
+
+        Assert.Equal(new[] { urls[0], urls[2] }, fsr.checkedListBoxRss.CheckedItems.Cast<string>());
+    }
+}
+
+/// <summary>Serves the files of a folder on 127.0.0.1, as a feed site would.</summary>
+internal sealed class FeedServer : IDisposable
+{
+    private readonly HttpListener listener = new();
+    public readonly string Url;
+
+    public FeedServer(string dir)
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        Url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+        probe.Stop();
+        listener.Prefixes.Add(Url);
+        listener.Start();
+        new Thread(() =>
+        {
+            while (listener.IsListening)
+            {
+                try
+                {
+                    var context = listener.GetContext();
+                    byte[] body = File.ReadAllBytes(Path.Combine(dir, context.Request.Url.AbsolutePath.TrimStart('/')));
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+                catch (Exception) { }
+            }
+        }) { IsBackground = true }.Start();
+    }
+
+    public void Dispose() => listener.Close();
+}
