@@ -51,7 +51,7 @@ public class SettingsTests
     }
 
     [Fact]
-    public void FeedIsAddedEditedMovedUncheckedDeletedAndSaved()
+    public void FeedIsAddedWithUserAndPasswordEditedMovedUncheckedDeletedAndSaved()
     {
         using var box = new Sandbox();
         using var server = new FeedServer(box.Dir);
@@ -60,7 +60,7 @@ public class SettingsTests
         var set = OpenSettings();
         var list = Get<ListView>(set, "listViewRss");
 
-        AddFeed(set, server.Url + "a.xml");
+        AddFeed(set, server.Url + "a.xml", "alice", "s3cret");
         Assert.Equal(new[] { "LormeRia", "Feed A" }, Rows(list));
 
         using (new Dialogs().On<FormAddRss>(f => { f.textBoxSite.Text = "My A"; Ui.Raise(f, "buttonOk_Click"); }))
@@ -81,27 +81,12 @@ public class SettingsTests
         Ui.Raise(set, "buttonUpdate_Click");
 
         var rss = Saved("rss").Single();
-        Assert.Equal(new[] { "My A", server.Url + "a.xml", "False" }, new[] { rss.GetAttribute("title"), rss.GetAttribute("uri"), rss.GetAttribute("check") });
-        Assert.Equal("My A", FormMain.rssItems[0, 0]);
-        Assert.Null(FormMain.rssItems[1, 1]);
-    }
-
-    [Fact]
-    public void AddedFeedUserAndPasswordAreSavedWithThePasswordEncrypted()
-    {
-        using var box = new Sandbox();
-        using var server = new FeedServer(box.Dir);
-        box.Write("a.xml", Feeds.Rss2("Feed A"));
-        box.StartMain();
-        var set = OpenSettings();
-
-        AddFeed(set, server.Url + "a.xml", "alice", "s3cret");
-        Ui.Raise(set, "buttonUpdate_Click");
-
-        var rss = Saved("rss")[1];
-        Assert.Equal("alice", rss.GetAttribute("user"));
+        Assert.Equal(new[] { "My A", server.Url + "a.xml", "alice", "False" }, new[] { "title", "uri", "user", "check" }.Select(rss.GetAttribute));
         Assert.NotEqual("", rss.GetAttribute("pass"));
         Assert.NotEqual("s3cret", rss.GetAttribute("pass"));
+        Assert.Equal("s3cret", FormMain.rssItems[0, 3]);
+        Assert.Equal("My A", FormMain.rssItems[0, 0]);
+        Assert.Null(FormMain.rssItems[1, 1]);
     }
 
     [Fact]
