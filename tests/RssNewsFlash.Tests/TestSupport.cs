@@ -54,6 +54,7 @@ internal sealed class Sandbox : IDisposable
     public void Dispose()
     {
         FormMain.chThread?.Abort();
+        FormMain.chThread = null;
         foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
         {
             f.Close();
