@@ -19,8 +19,9 @@ public class LicenceTests
     public void FeedPasswordIsSavedEncryptedAndFetchesWithItsCredentialsAfterARestart()
     {
         using var box = new Sandbox();
-        using var server = new AuthFeedServer(Feeds.Rss2("Private", ("Members only", "http://private.test/1", null)), "alice:s3cret");
-        box.Write("setting.xml", SettingFiles.Settings(SettingFiles.Rss("Private", server.Url, false)));
+        box.Write("private.xml", Feeds.Rss2("Private", ("Members only", "http://private.test/1", null)));
+        using var server = new FeedServer(box.Dir, "alice:s3cret");
+        box.Write("setting.xml", SettingFiles.Settings(SettingFiles.Rss("Private", server.Url + "private.xml", false)));
         var main = box.StartMain();
         FormMain.rssItems[0, 2] = "alice";
         FormMain.rssItems[0, 3] = "s3cret";

@@ -1,10 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Runtime.InteropServices;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -39,64 +36,18 @@ internal static class SettingFiles
     }
 }
 
-/// <summary>A feed on http://127.0.0.1:(free port)/ that may ask for Basic credentials and may hold its answers until Release is set.</summary>
-internal sealed class AuthFeedServer : IDisposable
-{
-    private readonly HttpListener listener = new();
-    public readonly string Url;
-    public readonly ManualResetEventSlim Release = new(true);
-    public int Requests;
-
-    public AuthFeedServer(string feed, string userAndPassword = null)
-    {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        Url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-        probe.Stop();
-        listener.Prefixes.Add(Url);
-        listener.Start();
-        string expected = userAndPassword == null ? null : "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(userAndPassword));
-        new Thread(() =>
-        {
-            while (true)
-            {
-                HttpListenerContext c;
-                try { c = listener.GetContext(); } catch { return; }
-                Interlocked.Increment(ref Requests);
-                Release.Wait();
-                if (expected != null && c.Request.Headers["Authorization"] != expected)
-                {
-                    c.Response.StatusCode = 401;
-                    c.Response.AddHeader("WWW-Authenticate", "Basic realm=\"feed\"");
-                }
-                else
-                {
-                    byte[] body = Encoding.UTF8.GetBytes(feed);
-                    c.Response.OutputStream.Write(body, 0, body.Length);
-                }
-                c.Response.Close();
-            }
-        }) { IsBackground = true }.Start();
-    }
-
-    public void Dispose()
-    {
-        Release.Set();
-        listener.Close();
-    }
-}
-
 public class MainWindowTests
 {
     [Fact]
     public void FirstPassAnnouncesTheNewestHeadlineAndTheTrayIconFollowsEachFetch()
     {
         using var box = new Sandbox();
-        using var slow = new AuthFeedServer(Feeds.Rss2("Slow"));
+        box.Write("slow.xml", Feeds.Rss2("Slow"));
+        using var slow = new FeedServer(box.Dir);
         slow.Release.Reset();
         string news = box.Write("news.xml", Feeds.Rss2("News", ("Headline one", "http://news.test/1", null), ("Headline two", "http://news.test/2", null)));
         string missing = Path.Combine(box.Dir, "missing.xml");
-        box.Write("setting.xml", SettingFiles.Settings(SettingFiles.Rss("News", news) + SettingFiles.Rss("Slow", slow.Url) + SettingFiles.Rss("Gone", missing)));
+        box.Write("setting.xml", SettingFiles.Settings(SettingFiles.Rss("News", news) + SettingFiles.Rss("Slow", slow.Url + "slow.xml") + SettingFiles.Rss("Gone", missing)));
 
         var main = box.StartMain();
 

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -243,37 +241,4 @@ public class SettingsTests
 
         Assert.Equal(new[] { urls[0], urls[2] }, fsr.checkedListBoxRss.CheckedItems.Cast<string>());
     }
-}
-
-/// <summary>Serves the files of a folder on 127.0.0.1, as a feed site would.</summary>
-internal sealed class FeedServer : IDisposable
-{
-    private readonly HttpListener listener = new();
-    public readonly string Url;
-
-    public FeedServer(string dir)
-    {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        Url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-        probe.Stop();
-        listener.Prefixes.Add(Url);
-        listener.Start();
-        new Thread(() =>
-        {
-            while (listener.IsListening)
-            {
-                try
-                {
-                    var context = listener.GetContext();
-                    byte[] body = File.ReadAllBytes(Path.Combine(dir, context.Request.Url.AbsolutePath.TrimStart('/')));
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
-                }
-                catch (Exception) { }
-            }
-        }) { IsBackground = true }.Start();
-    }
-
-    public void Dispose() => listener.Close();
 }

@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -163,4 +166,54 @@ internal sealed class Dialogs : IDisposable
     }
 
     public void Dispose() => timer.Dispose();
+}
+
+/// <summary>
+/// Serves a folder's files on http://127.0.0.1:(free port)/ as a feed site would; it may ask for Basic credentials
+/// and may hold its answers until Release is set.
+/// </summary>
+internal sealed class FeedServer : IDisposable
+{
+    private readonly HttpListener listener = new();
+    public readonly string Url;
+    public readonly ManualResetEventSlim Release = new(true);
+    public int Requests;
+
+    public FeedServer(string dir, string userAndPassword = null)
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        Url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+        probe.Stop();
+        listener.Prefixes.Add(Url);
+        listener.Start();
+        string expected = userAndPassword == null ? null : "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(userAndPassword));
+        new Thread(() =>
+        {
+            while (true)
+            {
+                HttpListenerContext c;
+                try { c = listener.GetContext(); } catch { return; }
+                Interlocked.Increment(ref Requests);
+                Release.Wait();
+                if (expected != null && c.Request.Headers["Authorization"] != expected)
+                {
+                    c.Response.StatusCode = 401;
+                    c.Response.AddHeader("WWW-Authenticate", "Basic realm=\"feed\"");
+                }
+                else
+                {
+                    byte[] body = File.ReadAllBytes(Path.Combine(dir, c.Request.Url.AbsolutePath.TrimStart('/')));
+                    c.Response.OutputStream.Write(body, 0, body.Length);
+                }
+                c.Response.Close();
+            }
+        }) { IsBackground = true }.Start();
+    }
+
+    public void Dispose()
+    {
+        Release.Set();
+        listener.Close();
+    }
 }
