@@ -180,6 +180,41 @@ public class SettingsTests
     }
 
     [Fact]
+    public void ViewTestShowsTheDialogsCaptionAndLeavesTheSavedSettings()
+    {
+        using var box = new Sandbox();
+        box.Write("setting.xml", SettingFiles.Settings(SettingFiles.Rss("Off", box.Dir + "/off.xml", false)));
+        box.StartMain();
+        Ui.PumpUntil(() => false, 500);   // the checker's first pass (nothing to fetch) ends by hiding the caption
+        var set = OpenSettings();
+        typeof(FormSetting).GetField("fontColor", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(set, Color.Yellow);
+        (string message, Color color, bool visible) shown = default;
+        using var look = new System.Windows.Forms.Timer { Interval = 500, Enabled = true };
+        look.Tick += (s, e) => { look.Stop(); shown = (FormMain.paintMessage, FormMain.fontColor, FormMain.MainForm.Visible); };
+
+        Ui.Raise(set, "buttonViewTest_Click");
+
+        Assert.Equal(("これは速報表示のテストです。", Color.Yellow, true), shown);
+        Assert.Equal(Color.White, FormMain.fontColor);
+        Assert.Null(FormMain.paintMessage);
+    }
+
+    [Fact]
+    public void SpeechTestButtonSpeaksTheSampleWithTheChosenEngineAndVoice()
+    {
+        using var box = new Sandbox();
+        box.StartMain();
+        var set = OpenSettings();
+        Get<CheckBox>(set, "checkBoxSpeech").Checked = true;
+        Get<ComboBox>(set, "comboBoxSpeechApi").SelectedIndex = 1;
+        Get<ComboBox>(set, "comboBoxSpeechVoice").SelectedItem = "Microsoft David";
+
+        var lines = SettingFiles.ConsoleLines(_ => Ui.Raise(set, "buttonSpeechTest_Click"));
+
+        Assert.Equal("[OneCore] speak (Microsoft David): " + Properties.Resources.SettingOperationSpeechTestSample, lines.Last());
+    }
+
+    [Fact]
     public void StartupBoxRegistersAndRemovesTheProgram()
     {
         using var box = new Sandbox();
