@@ -166,6 +166,7 @@ namespace RssNewsFlash
             rSSを確認RToolStripMenuItem.Name = "rSSを確認RToolStripMenuItem";
             rSSを確認RToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             rSSを確認RToolStripMenuItem.Text = "RSSを確認(&R)";
+            rSSを確認RToolStripMenuItem.Click += new System.EventHandler(rSSを確認RToolStripMenuItem_Click);
             // 
             // rSSの追加AToolStripMenuItem
             // 

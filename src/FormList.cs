@@ -1127,6 +1127,17 @@ namespace RssNewsFlash
 
         }
 
+        /// <summary>
+        /// ツリーの右クリックメニューでRSSを確認が選択された場合の処理
+        /// </summary>
+        private void rSSを確認RToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // The right-click's own selection skipped the list, or raised no AfterSelect on the
+            // node already selected; either way the flag has done its part.
+            refSkipFlg = false;
+            treeItemSelect(treeView1.SelectedNode);
+        }
+
         private void rSSの追加AToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FormSetting fs = new FormSetting();

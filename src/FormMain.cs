@@ -2558,6 +2558,7 @@ namespace RssNewsFlash
                         else
                         {
                             // 未登録のままキャンセル → アプリ終了
+                            MainForm.notifyIcon1.Visible = false;
                             Application.Exit();
                             return;
                         }
@@ -2565,6 +2566,7 @@ namespace RssNewsFlash
                     else
                     {
                         // ユーザーが「No」を選んだ場合もアプリ終了
+                        MainForm.notifyIcon1.Visible = false;
                         Application.Exit();
                         return;
                     }
@@ -2839,8 +2841,10 @@ namespace RssNewsFlash
         private void 終了XToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Hidden first, which ends a scroll in progress and keeps the icon from lingering in
-            // the tray.
+            // the tray. The list window is closed before Application.Exit, so that its wait for
+            // its worker runs in a working message loop (under Mono it never ends inside Exit).
             MainForm.notifyIcon1.Visible = false;
+            if (frmList != null && !frmList.IsDisposed) frmList.Close();
             Application.Exit();
             Close();
         }

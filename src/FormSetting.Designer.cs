@@ -290,6 +290,7 @@ namespace RssNewsFlash
             this.全てチェック解除ToolStripMenuItem});
             this.contextMenuStripRss.Name = "contextMenuStripRss";
             this.contextMenuStripRss.Size = new System.Drawing.Size(160, 120);
+            this.contextMenuStripRss.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStripRss_Opening);
             // 
             // 追加AToolStripMenuItem
             // 

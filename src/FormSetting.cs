@@ -402,6 +402,8 @@ namespace RssNewsFlash
 				lvi.SubItems.Add(rssItemsWork[i, 1]);
 				lvi.Checked = bl;
 			}
+			// Items.Clear raises no SelectedIndexChanged under Mono, so ↑/↓ are set here too.
+			listViewRss_SelectedIndexChanged(listViewRss, EventArgs.Empty);
 		}
 
 		//書式用パネルマスク処理

@@ -88,5 +88,7 @@ public class LicenceTests
 
         Assert.Contains("試用期間（30日間）が終了しました。", Assert.Single(dialogs.Messages));
         Assert.Null(FormMain.chThread);
+        // A tray icon left visible ends the process in its finalizer under Mono.
+        Assert.False(FormMain.MainForm.notifyIcon1.Visible);
     }
 }

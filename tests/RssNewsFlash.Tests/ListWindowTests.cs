@@ -57,7 +57,11 @@ public class ListWindowTests
         FormMain.MainForm.FrmRefresh();
         Assert.Equal(new[] { "latest", "newer", "older" }, Column(list, 0));
 
-        form.treeView1.SelectedNode = form.treeView1.Nodes[1].Nodes[0];
+        // A right click selects the feed node but keeps the list; the menu's Check RSS lists the feed.
+        var feed = form.treeView1.Nodes[1].Nodes[0].Bounds;
+        Ui.Call(form, "treeView1_MouseDown", form.treeView1, new MouseEventArgs(MouseButtons.Right, 1, feed.X + 5, feed.Y + 5, 0));
+        Assert.Equal(new[] { "latest", "newer", "older" }, Column(list, 0));
+        Ui.Field<ToolStripMenuItem>(form, "rSSを確認RToolStripMenuItem").PerformClick();
         Assert.Equal(new[] { "Alpha", "Bravo", "Charlie", "Delta" }, Column(list, 0));
         Ui.Call(form, "listView1_ColumnClick", list, new ColumnClickEventArgs(0));
         Assert.Equal(new[] { "Delta", "Charlie", "Bravo", "Alpha" }, Column(list, 0));

@@ -76,6 +76,16 @@ public class SettingsTests
         using (new Dialogs { MessageBoxAnswer = DialogResult.Yes })
             Ui.Raise(set, "削除DToolStripMenuItem_Click");
         Assert.Equal(new[] { "My A" }, Rows(list));
+        Assert.False(Get<Button>(set, "buttonUp").Enabled || Get<Button>(set, "buttonDown").Enabled);
+        var menu = Get<ContextMenuStrip>(set, "contextMenuStripRss");
+        var edit = Get<ToolStripMenuItem>(set, "修正UToolStripMenuItem");
+        menu.Show(list, Point.Empty);
+        Assert.False(edit.Enabled || Get<ToolStripMenuItem>(set, "削除DToolStripMenuItem").Enabled);
+        menu.Close();
+        list.Items[0].Selected = true;
+        menu.Show(list, Point.Empty);
+        Assert.True(edit.Enabled);
+        menu.Close();
         Ui.Raise(set, "buttonUpdate_Click");
 
         var rss = Saved("rss").Single();

@@ -9,7 +9,7 @@ namespace RssNewsFlash.Tests;
 public class StartTests
 {
     [Fact]
-    public void StartsInTheTrayAndWritesTheSettingsFileAtExit()
+    public void StartsInTheTrayAndWritesTheSettingsFileAtExitWithTheListWindowOpen()
     {
         using var box = new Sandbox();
         Icon trayIcon = null;
@@ -21,9 +21,13 @@ public class StartTests
             exit.Stop();
             trayIcon = FormMain.MainForm.notifyIcon1.Icon;
             checking = FormMain.chThread.IsAlive;
+            Ui.Raise(FormMain.MainForm, "簡易ブラウザBToolStripMenuItem_Click");
+            // Under Mono the list window's wait for its worker never ended inside Application.Exit.
             Ui.Raise(FormMain.MainForm, "終了XToolStripMenuItem_Click");
         };
         exit.Start();
+        using var guard = new Timer { Interval = 15000, Enabled = true };   // ends an exit that would hang
+        guard.Tick += (s, e) => throw new System.TimeoutException("The exit did not end the message loop.");
 
         Ui.Call(typeof(Program), "Main");
 
@@ -32,6 +36,7 @@ public class StartTests
         var doc = new XmlDocument();
         doc.Load(box.SettingFile);
         Assert.Equal("ja", ((XmlElement)doc.GetElementsByTagName("view")[0]).GetAttribute("language"));
+        Assert.NotEqual("0", ((XmlElement)doc.GetElementsByTagName("formList")[0]).GetAttribute("width"));
         Assert.Equal(System.DateTime.Today.ToString("yyyy/MM/dd"), ((XmlElement)doc.GetElementsByTagName("license")[0]).GetAttribute("startDate"));
     }
 }
