@@ -1222,6 +1222,7 @@ namespace RssNewsFlash
                                         Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     // Application.Exit only asks the message loop to end. The return keeps the
                     // rest of this method from running on a file that could not be read.
+                    MainForm.notifyIcon1.Visible = false;
                     Application.Exit();
                     return;
                 }
@@ -1321,6 +1322,7 @@ namespace RssNewsFlash
                 else
                 {
                     // Application.Exit only posts the shutdown, so the sections below still run.
+                    MainForm.notifyIcon1.Visible = false;
                     Application.Exit();
                 }
             }
@@ -1383,6 +1385,7 @@ namespace RssNewsFlash
                 }
                 else
                 {
+                    MainForm.notifyIcon1.Visible = false;
                     Application.Exit();
                 }
             }
@@ -1475,6 +1478,7 @@ namespace RssNewsFlash
                 }
                 else
                 {
+                    MainForm.notifyIcon1.Visible = false;
                     Application.Exit();
                 }
             }
@@ -1650,6 +1654,7 @@ namespace RssNewsFlash
                 }
                 else
                 {
+                    MainForm.notifyIcon1.Visible = false;
                     Application.Exit();
                 }
             }
@@ -1716,6 +1721,7 @@ namespace RssNewsFlash
                 }
                 else
                 {
+                    MainForm.notifyIcon1.Visible = false;
                     Application.Exit();
                 }
             }
@@ -1758,6 +1764,7 @@ namespace RssNewsFlash
                 }
                 else
                 {
+                    MainForm.notifyIcon1.Visible = false;
                     Application.Exit();
                 }
             }
@@ -1802,6 +1809,7 @@ namespace RssNewsFlash
                 }
                 else
                 {
+                    MainForm.notifyIcon1.Visible = false;
                     Application.Exit();
                 }
             }
@@ -2522,6 +2530,9 @@ namespace RssNewsFlash
 
             // 登録したRssを読み込む
             ReadParameter();
+            // An exit asked for there hides the tray icon. Nothing more may run: under Mono the
+            // DoEvents below would swallow the quit that Application.Exit posted.
+            if (MainForm.notifyIcon1.Visible == false) return;
 
             // Textを発声用に音声を読み込んでおきます
             ClassTextToSpeech.InitializeSynthesizer();

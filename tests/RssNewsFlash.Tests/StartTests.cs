@@ -39,4 +39,22 @@ public class StartTests
         Assert.NotEqual("0", ((XmlElement)doc.GetElementsByTagName("formList")[0]).GetAttribute("width"));
         Assert.Equal(System.DateTime.Today.ToString("yyyy/MM/dd"), ((XmlElement)doc.GetElementsByTagName("license")[0]).GetAttribute("startDate"));
     }
+
+    [Theory]
+    [InlineData(null, DialogResult.OK)]   // a file that is not XML
+    [InlineData("<rss uri=\"http://a.test/\" check=\"maybe\"/>", DialogResult.No)]
+    public void SettingsFileThatAsksForAnExitEndsTheStartAndIsRewrittenAtTheExit(string feeds, DialogResult answer)
+    {
+        using var box = new Sandbox();
+        box.Write("setting.xml", feeds == null ? "<setting><broken" : SettingFiles.Settings(feeds));
+        using var dialogs = new Dialogs { MessageBoxAnswer = answer };
+        using var guard = new Timer { Interval = 10000, Enabled = true };   // ends an exit that would hang
+        guard.Tick += (s, e) => throw new System.TimeoutException("The exit asked for at the start did not end the message loop.");
+
+        Ui.Call(typeof(Program), "Main");
+
+        Assert.StartsWith("設定ファイルの読み込みに失敗しました。", Assert.Single(dialogs.Messages));
+        Assert.Null(FormMain.chThread);
+        new XmlDocument().Load(box.SettingFile);   // the next start reads it
+    }
 }
