@@ -346,7 +346,9 @@ namespace RssNewsFlash
             toolStripButton2.Enabled = browserVisibleFlg;
             toolStripButton3.Enabled = browserVisibleFlg;
             ブラウザ領域のページを更新BToolStripMenuItem.Enabled = browserVisibleFlg;
+            Image oldBitMap = toolStripSplitButton2.Image;
             toolStripSplitButton2.Image = paneBitMap;
+            oldBitMap?.Dispose();
         }
 
         /// <summary>
@@ -655,7 +657,7 @@ namespace RssNewsFlash
         /// </summary>
         private void ブラウザ領域のページを更新BToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            webView21.Refresh();
+            webView21.Reload();
         }
 
         /// <summary>
@@ -684,7 +686,7 @@ namespace RssNewsFlash
             // The page is reloaded only while the built-in browser is shown.
             if (webView21.Visible == true)
             {
-                webView21.Refresh();
+                webView21.Reload();
             }
             
             toolStripSplitButton1.Enabled = true;
@@ -789,15 +791,19 @@ namespace RssNewsFlash
             // マウスの右ボタンが押された
             if (e.Button == MouseButtons.Right)
             {
-                // Set before the selection change below, because that change raises AfterSelect;
-                // see treeItemSelect.
-                refSkipFlg = true;
                 // クリック位置にあるノードを取得してセットする
-                treeView1.SelectedNode = treeView1.GetNodeAt(e.X, e.Y);
+                TreeNode node = treeView1.GetNodeAt(e.X, e.Y);
+                // Empty space keeps the selection. The flag is set before the selection changes,
+                // because only a change raises AfterSelect; see treeItemSelect.
+                if (node != null && node != treeView1.SelectedNode)
+                {
+                    refSkipFlg = true;
+                    treeView1.SelectedNode = node;
+                }
                 // 記事中はメニューを利用不可
                 rSSを確認RToolStripMenuItem.Enabled = false;
                 // A level above 0 means a feed node, so the menu item stays off for the roots.
-                if (treeView1.SelectedNode != null && 0 < treeView1.SelectedNode.Level)
+                if (node != null && 0 < node.Level)
                 {
                     rSSを確認RToolStripMenuItem.Enabled = true;
                 }
@@ -1132,9 +1138,6 @@ namespace RssNewsFlash
         /// </summary>
         private void rSSを確認RToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The right-click's own selection skipped the list, or raised no AfterSelect on the
-            // node already selected; either way the flag has done its part.
-            refSkipFlg = false;
             treeItemSelect(treeView1.SelectedNode);
         }
 

@@ -296,7 +296,7 @@ namespace RssNewsFlash
                                     if ( workItems[workIdx, 2] != null && workItems[workIdx, 2].Length >= 10 )
                                     {
                                         // 日時が今日かどうか判断する
-                                        string kyou = DateTime.Today.ToString("yyyy/MM/dd");
+                                        string kyou = DateTime.Today.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                                         string itemDateTime = string.Format("{0}/{1:00}/{2:00}",
                                                 workItems[workIdx, 2].Substring(0, 4),
                                                 workItems[workIdx, 2].Substring(5, 2),
@@ -480,7 +480,7 @@ namespace RssNewsFlash
                             refreshNowFlg = false;
                             break;
                         }
-                        else if (repeatDisplayFlg)
+                        else if (repeatDisplayFlg && repeatItems != null)
                         {
                             // Each repeated item holds the thread for about viewSec seconds, so
                             // the interval check above only runs between items. Empty history rows
@@ -617,10 +617,8 @@ namespace RssNewsFlash
                     string arg = aplArg;
                     // In the argument template, $M is the headline, $U the link and $T the item
                     // date. This $T is not the $T of rssTitle. Each value is inserted already
-                    // quoted by QuoteArgument.
-                    arg = aplArg.Replace("$M", QuoteArgument(message));
-                    arg = arg.Replace("$U", QuoteArgument(url));
-                    arg = arg.Replace("$T", QuoteArgument(datetime));
+                    // quoted by QuoteArgument, in one pass, so a token inside a value stays text.
+                    arg = Regex.Replace(aplArg, @"\$[MUT]", m => QuoteArgument(m.Value == "$M" ? message : m.Value == "$U" ? url : datetime));
                     procInfo.Arguments = arg;
                     if (true == aplHideFlg)
                     {
@@ -905,8 +903,8 @@ namespace RssNewsFlash
                                                 buff.Substring(0, 4),
                                                 buff.Substring(5, 2),
                                                 buff.Substring(8, 2),
-                                                buff.Substring(13, 2),
-                                                buff.Substring(16, 2));
+                                                buff.Substring(11, 2),
+                                                buff.Substring(14, 2));
                                     }
                                     else
                                     {

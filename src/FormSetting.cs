@@ -171,7 +171,7 @@ namespace RssNewsFlash
 			try
 			{
 				//htmlの読み込み
-				System.Windows.Forms.WebBrowser wb = new System.Windows.Forms.WebBrowser();
+				using System.Windows.Forms.WebBrowser wb = new System.Windows.Forms.WebBrowser();
 				wb.ScriptErrorsSuppressed = true;				//スクリプトエラーを表示しないようにする
 				wb.Navigate(uri);
 				int loopCnt = 0;
@@ -262,10 +262,10 @@ namespace RssNewsFlash
 			// which equals the current list count because the work table is kept packed with no
 			// gaps.
 			int idx = listViewRss.Items.Count;
-			// The bound is inclusive of 100 while the table has 100 rows. The limit check in
-			// RssOrHtmItemAdd keeps the count below 100, so an empty row is reached before index
-			// 100 is read.
-			for(int i = 0; i <= 100; i++)
+			// The limit check in RssOrHtmItemAdd runs once for all the links ticked in
+			// FormSelectRss, so the table may be full here. A new entry then gets idx 100, and
+			// storing it fails into the catch below with a message.
+			for(int i = 0; i < 100; i++)
 			{
 				if(rssItemsWork[i, 1] == null)
 				{
@@ -560,6 +560,14 @@ namespace RssNewsFlash
 					{
 						n++;
 					}
+				}
+				// A full table has no null row, and the rows after slot n still hold copies.
+				for(; n < 100; n++)
+				{
+					rssItemsWork[n, 0] = null;
+					rssItemsWork[n, 1] = null;
+					rssItemsWork[n, 2] = null;
+					rssItemsWork[n, 3] = null;
 				}
 				refListView();
 			}

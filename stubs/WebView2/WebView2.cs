@@ -84,6 +84,17 @@ namespace Microsoft.Web.WebView2.WinForms
         }
 
         /// <summary>
+        /// 表示中のアドレスへもう一度移動する（履歴は増えない）
+        /// </summary>
+        public void Reload()
+        {
+            if (Source != null)
+            {
+                NavigateTo(Source, false);
+            }
+        }
+
+        /// <summary>
         /// 読み込み中のページは無いので何もしない
         /// </summary>
         public void Stop()

@@ -63,6 +63,10 @@ public class ListWindowTests
         Assert.Equal(new[] { "latest", "newer", "older" }, Column(list, 0));
         Ui.Field<ToolStripMenuItem>(form, "rSSを確認RToolStripMenuItem").PerformClick();
         Assert.Equal(new[] { "Alpha", "Bravo", "Charlie", "Delta" }, Column(list, 0));
+        // A right click on empty tree space keeps the feed selected, so picking a row still browses.
+        Ui.Call(form, "treeView1_MouseDown", form.treeView1, new MouseEventArgs(MouseButtons.Right, 1, 5, form.treeView1.Height - 5, 0));
+        Assert.Same(form.treeView1.Nodes[1].Nodes[0], form.treeView1.SelectedNode);
+        Assert.False(Ui.Field<ToolStripMenuItem>(form, "rSSを確認RToolStripMenuItem").Enabled);
         Ui.Call(form, "listView1_ColumnClick", list, new ColumnClickEventArgs(0));
         Assert.Equal(new[] { "Delta", "Charlie", "Bravo", "Alpha" }, Column(list, 0));
 
@@ -82,6 +86,18 @@ public class ListWindowTests
         Assert.Equal("https://news.example/Alpha", web.Source.AbsoluteUri);
         Ui.Raise(form, "toolStripButton2_Click");
         Assert.True(Ui.PumpUntil(() => address.Text == "https://news.example/Bravo" && !forward.Enabled));
+
+        int loads = 0;
+        web.NavigationCompleted += (s, e) => loads++;
+        Ui.Field<ToolStripMenuItem>(form, "ブラウザ領域のページを更新BToolStripMenuItem").PerformClick();
+        Assert.True(Ui.PumpUntil(() => loads == 1, 3000));
+        Assert.Equal("https://news.example/Bravo", web.Source.AbsoluteUri);
+        Assert.False(web.CanGoForward);
+
+        // A right click on the node already selected leaves the next selection to list its node.
+        Ui.Call(form, "treeView1_MouseDown", form.treeView1, new MouseEventArgs(MouseButtons.Right, 1, feed.X + 5, feed.Y + 5, 0));
+        form.treeView1.SelectedNode = form.treeView1.Nodes[0];
+        Assert.Equal(new[] { "latest", "newer", "older" }, Column(list, 0));
         Assert.Empty(dialogs.Messages);
     }
 

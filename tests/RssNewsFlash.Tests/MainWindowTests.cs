@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -79,6 +80,46 @@ public class MainWindowTests
 
         Assert.True(Ui.PumpUntil(() => SettingFiles.BalloonText() == "Balloon headline"));
         Assert.Equal("Flash [News]", SettingFiles.BalloonText("title"));
+    }
+
+    [Fact]
+    public void ExternalProgramGetsTheHeadlineAndTheLinkAsOneArgumentEach()
+    {
+        using var box = new Sandbox();
+        string args = Path.Combine(box.Dir, "args.txt");
+        string script = box.Write("args.sh", "for a in \"$@\"; do echo \"[$a]\"; done > " + args + "\n");
+        string news = box.Write("news.xml", Feeds.Rss2("News", ("Costs $U \"5\"", "http://news.test/1", null)));
+        box.Write("setting.xml", SettingFiles.Settings(SettingFiles.Rss("News", news))
+            .Replace("<application/>", $"<application use=\"True\" file=\"/bin/sh\" argument=\"{script} $M $U\"/>"));
+
+        box.StartMain();
+
+        Assert.True(Ui.PumpUntil(() => File.Exists(args) && File.ReadAllLines(args).Length >= 2));
+        Assert.Equal(new[] { "[Costs $U \"5\"]", "[http://news.test/1]" }, File.ReadAllLines(args));
+    }
+
+    [Fact]
+    public void TodayOnlyShowsTodaysItemWhateverTheDateSeparator()
+    {
+        using var box = new Sandbox();
+        string today = DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "T09:00:00+09:00";
+        string news = box.Write("news.xml", Feeds.Rss1("News", ("Old", "http://news.test/old", "2020-01-01T09:00:00+09:00"), ("Today", "http://news.test/today", today)));
+        box.Write("setting.xml", SettingFiles.Settings(SettingFiles.Rss("News", news), "title=\"\" todayOnly=\"True\""));
+        var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        culture.DateTimeFormat.DateSeparator = ".";
+        bool shown;
+
+        CultureInfo.DefaultThreadCurrentCulture = culture;
+        try
+        {
+            box.StartMain();
+            shown = Ui.PumpUntil(() => FormMain.historyItem[0, 0] != null, 5000);
+        }
+        finally { CultureInfo.DefaultThreadCurrentCulture = null; }
+
+        Assert.True(shown);
+        Assert.Equal("Today", FormMain.historyItem[0, 0]);
+        Assert.Null(FormMain.historyItem[1, 0]);
     }
 
     [Fact]

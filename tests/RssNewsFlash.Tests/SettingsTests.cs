@@ -98,6 +98,37 @@ public class SettingsTests
     }
 
     [Fact]
+    public void FullListDeletesWithoutLeftoversAndTakesNoFeedPastTheHundredth()
+    {
+        using var box = new Sandbox();
+        using var server = new FeedServer(box.Dir);
+        box.Write("a.xml", Feeds.Rss2("Feed A"));
+        box.Write("b.xml", Feeds.Rss2("Feed B"));
+        box.StartMain();
+        for (int i = 0; i < 100; i++)
+        {
+            FormMain.rssItemsCheck[i] = false;
+            FormMain.rssItems[i, 0] = "F" + i;
+            FormMain.rssItems[i, 1] = Path.Combine(box.Dir, "f" + i);
+        }
+        var set = OpenSettings();
+        var list = Get<ListView>(set, "listViewRss");
+
+        list.Items[0].Selected = true;
+        using (new Dialogs { MessageBoxAnswer = DialogResult.Yes })
+            Ui.Raise(set, "削除DToolStripMenuItem_Click");
+        Assert.Equal(Enumerable.Range(1, 99).Select(i => "F" + i), Rows(list));
+
+        // Two links ticked in the feed selection dialog are added one after the other; the second finds the list full.
+        using var dialogs = new Dialogs();
+        Ui.Call(set, "RssItemAdd", server.Url + "a.xml", "", "", "");
+        Ui.Call(set, "RssItemAdd", server.Url + "b.xml", "", "", "");
+        Assert.Equal(100, list.Items.Count);
+        Assert.Equal("Feed A", list.Items[99].Text);
+        Assert.Single(dialogs.Messages);
+    }
+
+    [Fact]
     public void ViewAndOperationSettingsAreAppliedAndSaved()
     {
         using var box = new Sandbox();
