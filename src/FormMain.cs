@@ -315,7 +315,7 @@ namespace RssNewsFlash
                                 if ((false == sameFlg) && dayFlg)
                                 {
                                     // 正規表現判定
-                                    var msgFlgB = false;
+                                    var regexMatchFlg = false;
                                     if (!regularExpression.Trim().Equals(""))
                                     {
                                         try
@@ -323,16 +323,16 @@ namespace RssNewsFlash
                                             // The pattern is matched against the title only. A
                                             // null title counts as "", so a pattern like "^$"
                                             // would also hide untitled items.
-                                            msgFlgB = Regex.IsMatch(workItems[workIdx, 0] ?? "", regularExpression);
+                                            regexMatchFlg = Regex.IsMatch(workItems[workIdx, 0] ?? "", regularExpression);
                                         }
                                         catch (ArgumentException)
                                         {
-                                            msgFlgB = false;    // 正規表現記述が誤りの場合非表示にはならない
+                                            regexMatchFlg = false;    // 正規表現記述が誤りの場合非表示にはならない
                                         }
                                     }
 
                                     // 発声処理のために速報着信時の挙動をまとめた関数
-                                    if (false == msgFlgB && false == skipViewFlg)
+                                    if (false == regexMatchFlg && false == skipViewFlg)
                                     {
                                         // doneChkFlg is passed as showTitle. The first item shown
                                         // for a feed gets the sound and the flashing feed title,
@@ -437,14 +437,14 @@ namespace RssNewsFlash
                                 }
 
                                 // 繰り返し表示のログを着信日直近順に並び替えるため、ソートする
-                                ulong a, b;
+                                ulong histTime, hist2Time;
                                 // Spaces, slashes and colons are removed, so "yyyy/MM/dd  hh:mm"
                                 // becomes the 12-digit number yyyyMMddhhmm, and a larger number
                                 // means a later time. A string that does not parse gives 0 and
                                 // sorts last.
-                                ulong.TryParse(repeatItems[histIdx, 2].Replace(" ", "").Replace("/", "").Replace(":", ""), out a);
-                                ulong.TryParse(repeatItems[hist2Idx, 2].Replace(" ", "").Replace("/", "").Replace(":", ""), out b);
-                                if (a < b)
+                                ulong.TryParse(repeatItems[histIdx, 2].Replace(" ", "").Replace("/", "").Replace(":", ""), out histTime);
+                                ulong.TryParse(repeatItems[hist2Idx, 2].Replace(" ", "").Replace("/", "").Replace(":", ""), out hist2Time);
+                                if (histTime < hist2Time)
                                 {
                                     string[] workItem = new string[5];
                                     for (int y = 0; y < 5; y++)
@@ -736,7 +736,7 @@ namespace RssNewsFlash
         /// <param name="workItems">取得記事格納変数</param>
         public static void RssCheckItem(int idx, string[,] workItems)
         {
-            bool rss = true;
+            bool isRss = true;
 
             try
             {
@@ -765,15 +765,15 @@ namespace RssNewsFlash
                 switch (root.Name)
                 {
                     case "rdf:RDF":
-                        rss = true;
+                        isRss = true;
                         break;
 
                     case "rss":
-                        rss = true;
+                        isRss = true;
                         break;
 
                     case "feed":
-                        rss = false;
+                        isRss = false;
                         break;
 
                     default:
@@ -787,7 +787,7 @@ namespace RssNewsFlash
 
                 // Rss1.0又は2.0の場合
                 XmlNodeList items;
-                if (true == rss)
+                if (true == isRss)
                 {
                     // <item>リストを取得
                     items = root.GetElementsByTagName("item");
@@ -807,7 +807,7 @@ namespace RssNewsFlash
                     // RSS速報着信情報それぞれの取得項目（Atom,RDF）
                     workItems[itemsIdx, 0] = null;  // RSS表示文言
                     workItems[itemsIdx, 1] = "";    // リンク（URL）
-                    if (rss)
+                    if (isRss)
                     {
                         // RSS 1.0 items carry their link in rdf:about. It is read before the
                         // children so that it takes precedence over a link child element.
@@ -853,7 +853,7 @@ namespace RssNewsFlash
                                 {
                                     break;
                                 }
-                                else if (true == rss)
+                                else if (true == isRss)
                                 {
                                     if (node.FirstChild != null)
                                     {
@@ -1067,9 +1067,9 @@ namespace RssNewsFlash
 
                 // 全モニタの横幅を足し算して、その座標の左側へフォームを持っていく
                 int maxWidth = 0;
-                foreach (Screen slot in Screen.AllScreens)
+                foreach (Screen screen in Screen.AllScreens)
                 {
-                    maxWidth += slot.Bounds.Width;
+                    maxWidth += screen.Bounds.Width;
                 }
                 // Starting at minus the total width of all screens keeps the form out of view
                 // while it is made visible. The loop below then moves it in from the right.
@@ -1131,10 +1131,10 @@ namespace RssNewsFlash
         /// </summary>
         /// <param name="strIn"></param>
         /// <returns></returns>
-        private int s2i(string strIn)
+        private int HexToInt(string strIn)
         {
-            int out2 = 0;
-            int iTmp = 0;
+            int result = 0;
+            int digit = 0;
 
             // Example: "1F" gives 1 × 16 + 15 = 31, and "ff" gives 255 after upper-casing. A
             // character that is not a hex digit makes Convert.ToInt32 throw FormatException, and
@@ -1146,34 +1146,34 @@ namespace RssNewsFlash
                 switch (strIn[i])
                 {
                     case 'A':
-                        iTmp = 10;
+                        digit = 10;
                         break;
                     case 'B':
-                        iTmp = 11;
+                        digit = 11;
                         break;
                     case 'C':
-                        iTmp = 12;
+                        digit = 12;
                         break;
                     case 'D':
-                        iTmp = 13;
+                        digit = 13;
                         break;
                     case 'E':
-                        iTmp = 14;
+                        digit = 14;
                         break;
                     case 'F':
-                        iTmp = 15;
+                        digit = 15;
                         break;
                     default:
-                        iTmp = System.Convert.ToInt32(strIn[i] + "");
+                        digit = System.Convert.ToInt32(strIn[i] + "");
                         break;
                 }
 
-                iTmp <<= (keta * 4);
-                out2 += iTmp;
+                digit <<= (keta * 4);
+                result += digit;
                 keta--;
             }
 
-            return out2;
+            return result;
         }
 
         // RSS項目一覧に既定の項目を一件設定する
@@ -1241,7 +1241,7 @@ namespace RssNewsFlash
             try
             {
                 // The <rss> elements are read from every <items> element found, in document order.
-                XmlNodeList itemRsss = xElement.GetElementsByTagName("items");
+                XmlNodeList itemsNodes = xElement.GetElementsByTagName("items");
                 XmlNode cNode;
 
                 // All slots are cleared and marked checked first, so a shorter list in the file
@@ -1255,12 +1255,12 @@ namespace RssNewsFlash
                     rssItemsCheck[node1Idx] = true;     // check
                 }
 
-                int lblidx = 0;
-                for (int node1Idx = 0; node1Idx < itemRsss.Count; node1Idx++)
+                int rssIdx = 0;
+                for (int node1Idx = 0; node1Idx < itemsNodes.Count; node1Idx++)
                 {
-                    for (int node2Idx = 0; node2Idx < itemRsss.Item(node1Idx).ChildNodes.Count; node2Idx++)
+                    for (int node2Idx = 0; node2Idx < itemsNodes.Item(node1Idx).ChildNodes.Count; node2Idx++)
                     {
-                        cNode = itemRsss.Item(node1Idx).ChildNodes.Item(node2Idx); // rss
+                        cNode = itemsNodes.Item(node1Idx).ChildNodes.Item(node2Idx); // rss
 
                         if (cNode.Name == "rss")
                         {
@@ -1271,32 +1271,32 @@ namespace RssNewsFlash
                                     case "title":
                                         // Only the title is trimmed. The uri, user and pass
                                         // attributes are kept as written.
-                                        rssItems[lblidx, 0] = cNode.Attributes.Item(attrNameIdx).Value.Trim();    // 表示名は前後スペース除去
+                                        rssItems[rssIdx, 0] = cNode.Attributes.Item(attrNameIdx).Value.Trim();    // 表示名は前後スペース除去
                                         break;
                                     case "uri":
-                                        rssItems[lblidx, 1] = cNode.Attributes.Item(attrNameIdx).Value;
+                                        rssItems[rssIdx, 1] = cNode.Attributes.Item(attrNameIdx).Value;
                                         break;
                                     case "user":
-                                        rssItems[lblidx, 2] = cNode.Attributes.Item(attrNameIdx).Value;
+                                        rssItems[rssIdx, 2] = cNode.Attributes.Item(attrNameIdx).Value;
                                         break;
                                     case "pass":
                                         // The pass attribute is decrypted with the same key
                                         // argument WriteParameter uses to encrypt it.
-                                        rssItems[lblidx, 3] = ClassEncrypt.DecryptString(cNode.Attributes.Item(attrNameIdx).Value, "rss");
+                                        rssItems[rssIdx, 3] = ClassEncrypt.DecryptString(cNode.Attributes.Item(attrNameIdx).Value, "rss");
                                         break;
                                     case "check":
-                                        rssItemsCheck[lblidx] = Convert.ToBoolean(cNode.Attributes.Item(attrNameIdx).Value);
+                                        rssItemsCheck[rssIdx] = Convert.ToBoolean(cNode.Attributes.Item(attrNameIdx).Value);
                                         break;
                                     default:
                                         break;
                                 }
                             }
-                            // lblidx counts only <rss> elements, so feeds stay contiguous. An
+                            // rssIdx counts only <rss> elements, so feeds stay contiguous. An
                             // element without a uri attribute leaves a null URI in its slot, and
                             // the checker and WriteParameter stop there. More than rssItemsMax
                             // elements throws IndexOutOfRangeException, which leads to the reset
                             // prompt.
-                            lblidx++;
+                            rssIdx++;
                         }
                     }
                 }
@@ -1419,10 +1419,10 @@ namespace RssNewsFlash
                             if (FormMain.fontColor.ToArgb() == 0)
                             {
                                 FormMain.fontColor = Color.FromArgb(
-                                                    s2i(bufStr2.Substring(0, 2)),
-                                                    s2i(bufStr2.Substring(2, 2)),
-                                                    s2i(bufStr2.Substring(4, 2)),
-                                                    s2i(bufStr2.Substring(6, 2)));
+                                                    HexToInt(bufStr2.Substring(0, 2)),
+                                                    HexToInt(bufStr2.Substring(2, 2)),
+                                                    HexToInt(bufStr2.Substring(4, 2)),
+                                                    HexToInt(bufStr2.Substring(6, 2)));
                             }
 
                             break;
@@ -1432,10 +1432,10 @@ namespace RssNewsFlash
                             if (FormMain.fuchiColor.ToArgb() == 0)
                             {
                                 FormMain.fuchiColor = Color.FromArgb(
-                                                    s2i(bufStr.Substring(0, 2)),
-                                                    s2i(bufStr.Substring(2, 2)),
-                                                    s2i(bufStr.Substring(4, 2)),
-                                                    s2i(bufStr.Substring(6, 2)));
+                                                    HexToInt(bufStr.Substring(0, 2)),
+                                                    HexToInt(bufStr.Substring(2, 2)),
+                                                    HexToInt(bufStr.Substring(4, 2)),
+                                                    HexToInt(bufStr.Substring(6, 2)));
                             }
 
                             break;
@@ -2004,13 +2004,13 @@ namespace RssNewsFlash
                 attrViewType.Value = FormMain.viewMsgType.ToString();
                 node.Attributes.Append(attrViewType);
 
-                XmlAttribute attrScroll = doc.CreateAttribute("ellipsisCharacter");    // 字幕表示の表記
-                attrScroll.Value = FormMain.ellipsisCharacterType.ToString();
-                node.Attributes.Append(attrScroll);
+                XmlAttribute attrEllipsisCharacter = doc.CreateAttribute("ellipsisCharacter");    // 字幕表示の表記
+                attrEllipsisCharacter.Value = FormMain.ellipsisCharacterType.ToString();
+                node.Attributes.Append(attrEllipsisCharacter);
 
-                XmlAttribute attrScroll2 = doc.CreateAttribute("scroll");    // scroll
-                attrScroll2.Value = FormMain.scrollFlg.ToString();
-                node.Attributes.Append(attrScroll2);
+                XmlAttribute attrScroll = doc.CreateAttribute("scroll");    // scroll
+                attrScroll.Value = FormMain.scrollFlg.ToString();
+                node.Attributes.Append(attrScroll);
 
                 XmlAttribute attrScrollSpeed = doc.CreateAttribute("scrollSpeed");    // scroll
                 attrScrollSpeed.Value = FormMain.scrollSpeed.ToString();
@@ -2043,7 +2043,7 @@ namespace RssNewsFlash
 
                 XmlAttribute attrFontColor = doc.CreateAttribute("color");   // color
                 // For a color built from ARGB values, Color.Name is its eight-digit hex string.
-                // That is the form ReadParameter parses with s2i when the name is not a known
+                // That is the form ReadParameter parses with HexToInt when the name is not a known
                 // color.
                 attrFontColor.Value = FormMain.fontColor.Name;
                 node.Attributes.Append(attrFontColor);
