@@ -158,14 +158,14 @@ namespace RssNewsFlash
                 listView1.Columns.Add(RssNewsFlash.Properties.Resources.ListListViewColumnsDateTime, 145);
                 FormList_Resize(null, null);
 
-                int safeToolTipStart, safeToolTipEnd;
+                int urlStart;
                 // rssItems rows end at the first null URL, which the else branch below stops on.
                 for (int idx = 0; idx < 100; idx++)
                 {
                     // The text after the first newline is the feed URL. With no newline, IndexOf
                     // gives -1, the start becomes 0 and the whole tooltip is compared.
-                    safeToolTipStart = tn.ToolTipText.IndexOf("\n") + 1;
-                    if (tn.ToolTipText.Substring(safeToolTipStart, tn.ToolTipText.Length - safeToolTipStart) == FormMain.rssItems[idx, 1])
+                    urlStart = tn.ToolTipText.IndexOf("\n") + 1;
+                    if (tn.ToolTipText.Substring(urlStart, tn.ToolTipText.Length - urlStart) == FormMain.rssItems[idx, 1])
                     {
                         int idx2 = 0;
                         for (idx2 = 0; idx2 < 100; idx2++)
@@ -257,15 +257,15 @@ namespace RssNewsFlash
                 {
                     break;
                 }
-                string safeDomain = FormMain.rssItems[idx, 0];
-                TreeNode d1 = tn.Nodes.Add(safeDomain);
-                d1.ToolTipText = safeDomain;
+                string siteName = FormMain.rssItems[idx, 0];
+                TreeNode feedNode = tn.Nodes.Add(siteName);
+                feedNode.ToolTipText = siteName;
                 // Feed node tooltips are "name\nURL", and the feed URL is read back as the text
                 // after the first newline.
-                d1.ToolTipText += "\n" + FormMain.rssItems[idx, 1];
+                feedNode.ToolTipText += "\n" + FormMain.rssItems[idx, 1];
                 // Assigning Checked raises AfterCheck, so the unlicensed three-feed limit also
                 // applies to restored checks.
-                d1.Checked = FormMain.rssItemsCheck[idx];
+                feedNode.Checked = FormMain.rssItemsCheck[idx];
             }
 
             // ツリービューを見開いて選択を初期化
@@ -480,17 +480,17 @@ namespace RssNewsFlash
             }
 
             // セレクトボックに要素を追加する
-            bool viewFlg = false;
+            bool listedFlg = false;
             // Adds the address to the drop-down only once, compared as exact text.
             for (int idx = 0; idx < toolStripComboBox1.Items.Count; idx++)
             {
                 if (toolStripComboBox1.Items[idx].ToString() == toolStripComboBox1.Text)
                 {
-                    viewFlg = true;
+                    listedFlg = true;
                     break;
                 }
             }
-            if (viewFlg == false)
+            if (listedFlg == false)
             {
                 toolStripComboBox1.Items.Add(toolStripComboBox1.Text);
             }
@@ -596,19 +596,19 @@ namespace RssNewsFlash
         private void FormList_Resize(object sender, EventArgs e)
         {
             // 一覧の表示サイズを調整する
-            int safeWidth = listView1.Width - 30;
+            int column0Width = listView1.Width - 30;
 
             // Column 0 takes the width left after a 30 px margin and the other columns. At 764 px
             // that is 764-30-145 = 589 in the feed view and 764-30-180-145-145 = 264 in history.
             for (int idx = 1; idx < listView1.Columns.Count; idx++)
             {
-                safeWidth -= listView1.Columns[idx].Width;
+                column0Width -= listView1.Columns[idx].Width;
             }
 
             // Skips the assignment while no columns exist.
             if (listView1.Columns.Count > 0)
             {
-                listView1.Columns[0].Width = safeWidth;
+                listView1.Columns[0].Width = column0Width;
             }
         }
 
@@ -777,8 +777,8 @@ namespace RssNewsFlash
             // Only feed nodes open their URL; the roots and the history node do nothing.
             if (treeView1.SelectedNode.Parent!=null && treeView1.SelectedNode.Parent.Text.Equals(RssNewsFlash.Properties.Resources.ListTreeViewBreakingNewsList))
             {
-                int safeToolTipStart = treeView1.SelectedNode.ToolTipText.IndexOf("\n") + 1;
-                string url = treeView1.SelectedNode.ToolTipText.Substring(safeToolTipStart, treeView1.SelectedNode.ToolTipText.Length - safeToolTipStart);
+                int urlStart = treeView1.SelectedNode.ToolTipText.IndexOf("\n") + 1;
+                string url = treeView1.SelectedNode.ToolTipText.Substring(urlStart, treeView1.SelectedNode.ToolTipText.Length - urlStart);
                 showBrowser(url);
             }
         }
@@ -997,11 +997,11 @@ namespace RssNewsFlash
                 }
                 else
                 {
-                    int safeToolTipStart;
+                    int urlStart;
                     for (int idx = 0; idx < 100; idx++)
                     {
-                        safeToolTipStart = treeView1.SelectedNode.ToolTipText.IndexOf("\n") + 1;
-                        if (treeView1.SelectedNode.ToolTipText.Substring(safeToolTipStart, treeView1.SelectedNode.ToolTipText.Length - safeToolTipStart) == FormMain.rssItems[idx, 1])
+                        urlStart = treeView1.SelectedNode.ToolTipText.IndexOf("\n") + 1;
+                        if (treeView1.SelectedNode.ToolTipText.Substring(urlStart, treeView1.SelectedNode.ToolTipText.Length - urlStart) == FormMain.rssItems[idx, 1])
                         {
                             for (int idx2 = 0; idx2 < 100; idx2++)
                             {

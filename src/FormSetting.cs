@@ -201,7 +201,7 @@ namespace RssNewsFlash
 
 				//<link>要素からフィードのURLを検索する
 				HtmlElementCollection links = wb.Document.GetElementsByTagName("link");
-				ArrayList aubuf = new ArrayList();
+				ArrayList feedUrls = new ArrayList();
 				for(int j=0;j<links.Count;j++)
 				{
 					HtmlElement he = links[j];
@@ -217,24 +217,24 @@ namespace RssNewsFlash
 							Uri u = new Uri(uri);
 							href = u.GetLeftPart(UriPartial.Authority) + href;
 						}
-						aubuf.Add(href);
+						feedUrls.Add(href);
 					}
 				}
 
 				//ダイアログボックスでURLを選択する
-				switch(aubuf.Count)
+				switch(feedUrls.Count)
 				{
 					case 0:
 						RssItemAdd(uri, sitename, username, password);
 						break;
 					case 1:
-						RssItemAdd(aubuf[0].ToString(), sitename, username, password);
+						RssItemAdd(feedUrls[0].ToString(), sitename, username, password);
 						break;
 					default:
 						FormSelectRss fsr = new FormSelectRss();
-						for(int i=0;i<aubuf.Count;i++)
+						for(int i=0;i<feedUrls.Count;i++)
 						{
-							fsr.checkedListBoxRss.Items.Add(aubuf[i]);
+							fsr.checkedListBoxRss.Items.Add(feedUrls[i]);
 						}
 						if(fsr.ShowDialog()==DialogResult.OK)
 						{
@@ -287,7 +287,7 @@ namespace RssNewsFlash
 				{
 					throw new Exception();
 				}
-				bool isRss1 = true;
+				bool isRss = true;
 				XmlDocument rssXmlDoc = new XmlDocument();
 				XmlElement elem;
 				XmlNodeList titleList = null;
@@ -307,10 +307,10 @@ namespace RssNewsFlash
 					{
 						case "rdf:RDF":
 						case "rss":
-							isRss1 = true;
+							isRss = true;
 							break;
 						case "feed":
-							isRss1 = false;
+							isRss = false;
 							break;
 						default:
 							if (LocalizationHelper.IsJapanese)
@@ -327,7 +327,7 @@ namespace RssNewsFlash
 
 					// For RSS, the first title is the channel's own title. For Atom, the first
 					// title in document order is the feed title when it comes before the entries.
-					if (isRss1)
+					if (isRss)
 					{
 						titleList = ((XmlElement)elem.GetElementsByTagName("channel").Item(0)).GetElementsByTagName("title");
 					}
@@ -397,33 +397,32 @@ namespace RssNewsFlash
 				{
 					break;
 				}
-				bool bl = rssItemsCheckWork[i];
 				ListViewItem lvi = listViewRss.Items.Add(rssItemsWork[i, 0]);
 				lvi.SubItems.Add(rssItemsWork[i, 1]);
-				lvi.Checked = bl;
+				lvi.Checked = rssItemsCheckWork[i];
 			}
 			// Items.Clear raises no SelectedIndexChanged under Mono, so ↑/↓ are set here too.
 			listViewRss_SelectedIndexChanged(listViewRss, EventArgs.Empty);
 		}
 
 		//書式用パネルマスク処理
-		private void syoshikiMask(bool type)
+		private void syoshikiMask(bool enabled)
 		{
-			labelFontName.Enabled = type;
-			labelFont.Enabled = type;
-			buttonChange.Enabled = type;
-			buttonFontColor.Enabled = type;
-			checkBoxFuchi.Enabled = type;
-			buttonFuchiColor.Enabled = type;
-			numericUpDownFuchiSize.Enabled = type;
-			checkBoxAntiAlias.Enabled = type;
-			groupBoxWhenScreenWidth.Enabled = type;
-			radioButtonMultiLine.Enabled = type;
-			radioButtonEllipsisCharacter.Enabled = type;
-			checkBoxScroll.Enabled = type;
+			labelFontName.Enabled = enabled;
+			labelFont.Enabled = enabled;
+			buttonChange.Enabled = enabled;
+			buttonFontColor.Enabled = enabled;
+			checkBoxFuchi.Enabled = enabled;
+			buttonFuchiColor.Enabled = enabled;
+			numericUpDownFuchiSize.Enabled = enabled;
+			checkBoxAntiAlias.Enabled = enabled;
+			groupBoxWhenScreenWidth.Enabled = enabled;
+			radioButtonMultiLine.Enabled = enabled;
+			radioButtonEllipsisCharacter.Enabled = enabled;
+			checkBoxScroll.Enabled = enabled;
 			// The scroll speed controls follow the scroll checkbox only while the whole formatting
 			// panel is enabled. When the panel is disabled they are always off.
-			if(type == true)
+			if(enabled == true)
 			{
 				labelScrollSpeed.Enabled = checkBoxScroll.Checked;
 				labelScrollSlow.Enabled = checkBoxScroll.Checked;
@@ -432,23 +431,23 @@ namespace RssNewsFlash
 			}
 			else
 			{
-				labelScrollSpeed.Enabled = type;
-				labelScrollSlow.Enabled = type;
-				labelScrollFast.Enabled = type;
-				trackBarScroll.Enabled = type;
+				labelScrollSpeed.Enabled = enabled;
+				labelScrollSlow.Enabled = enabled;
+				labelScrollFast.Enabled = enabled;
+				trackBarScroll.Enabled = enabled;
 			}
-			checkBoxViewToolTip.Enabled = type;
-			labelDisplayCoordinatesTitle.Enabled = type;
-			labelDisplayCoordinatesValue.Enabled = type;
-			buttonMoveDefault.Enabled = type;
+			checkBoxViewToolTip.Enabled = enabled;
+			labelDisplayCoordinatesTitle.Enabled = enabled;
+			labelDisplayCoordinatesValue.Enabled = enabled;
+			buttonMoveDefault.Enabled = enabled;
 		}
 
 		//WEBブラウザ系マスク処理
-		private void etcWebBrowserMask(bool maskFlg)
+		private void etcWebBrowserMask(bool enabled)
 		{
-			labelWebBrowserExe.Enabled = maskFlg;
-			textBoxWebBrowserExe.Enabled = maskFlg;
-			buttonWebBrowserFileOpen.Enabled = maskFlg;
+			labelWebBrowserExe.Enabled = enabled;
+			textBoxWebBrowserExe.Enabled = enabled;
+			buttonWebBrowserFileOpen.Enabled = enabled;
 		}
 
 		//追加
@@ -507,25 +506,25 @@ namespace RssNewsFlash
 				}
 				return;
 			}
-			string text = "以下のRSSを削除します。よろしいですか？\n\n";
+			string message = "以下のRSSを削除します。よろしいですか？\n\n";
 			if(!LocalizationHelper.IsJapanese)
 			{
-				text = "The following RSS will be deleted. Is this OK?\n\n";
+				message = "The following RSS will be deleted. Is this OK?\n\n";
 			}
 			for(int i = listViewRss.SelectedItems.Count - 1;i >= 0; i--)
 			{
-				text = text + rssItemsWork[listViewRss.SelectedItems[i].Index, 1] + "\n";
+				message = message + rssItemsWork[listViewRss.SelectedItems[i].Index, 1] + "\n";
 			}
-			DialogResult rest;
+			DialogResult answer;
 			if(LocalizationHelper.IsJapanese)
 			{
-				rest = MessageBox.Show(text, "RSS項目削除", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+				answer = MessageBox.Show(message, "RSS項目削除", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 			}
 			else
 			{
-				rest = MessageBox.Show(text, "Delete RSS Item", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+				answer = MessageBox.Show(message, "Delete RSS Item", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 			}
-			if(rest == DialogResult.Yes)
+			if(answer == DialogResult.Yes)
 			{
 				for(int i = listViewRss.SelectedItems.Count - 1;i >= 0; i--)
 				{
