@@ -70,9 +70,9 @@ namespace RssNewsFlash
             {
                 // 現在の表示件数を取得
                 int currentCount = 0;
-                // The count stops at the first entry with a null URL, and there are at most 100
-                // history entries.
-                for (int idx1 = 0; idx1 < 100; idx1++)
+                // The count stops at the first entry with a null URL, and there are at most
+                // historyItemsMax history entries.
+                for (int idx1 = 0; idx1 < FormMain.historyItemsMax; idx1++)
                 {
                     if (FormMain.historyItem[idx1, 1] == null)
                     {
@@ -97,7 +97,7 @@ namespace RssNewsFlash
                 // Called directly after the columns are re-added so that column 0 takes the
                 // remaining width. The handler ignores its arguments.
                 FormList_Resize(null, null);
-                for (int idx = 0; idx < 100; idx++)
+                for (int idx = 0; idx < FormMain.historyItemsMax; idx++)
                 {
                     if (FormMain.historyItem[idx, 1] != null)
                     {
@@ -160,7 +160,7 @@ namespace RssNewsFlash
 
                 int urlStart;
                 // rssItems rows end at the first null URL, which the else branch below stops on.
-                for (int idx = 0; idx < 100; idx++)
+                for (int idx = 0; idx < FormMain.rssItemsMax; idx++)
                 {
                     // The text after the first newline is the feed URL. With no newline, IndexOf
                     // gives -1, the start becomes 0 and the whole tooltip is compared.
@@ -168,7 +168,7 @@ namespace RssNewsFlash
                     if (tn.ToolTipText.Substring(urlStart, tn.ToolTipText.Length - urlStart) == FormMain.rssItems[idx, 1])
                     {
                         int idx2 = 0;
-                        for (idx2 = 0; idx2 < 100; idx2++)
+                        for (idx2 = 0; idx2 < FormMain.itemMax; idx2++)
                         {
                             if (FormMain.saveItems[idx, idx2, 1] == null || tn.Checked==false)
                             {
@@ -189,10 +189,10 @@ namespace RssNewsFlash
                                 FormMain.rssItemsCheck[tn.Index] = tn.Checked;
 
                                 // 要素のチェック状態を更新する
-                                string[,] rssCheckItems = new string[100, 3];
+                                string[,] rssCheckItems = new string[FormMain.itemMax, 3];
 
                                 FormMain.RssCheckItem(tn.Index, rssCheckItems);
-                                for (int idx2x = 0; idx2x < 100; idx2x++)
+                                for (int idx2x = 0; idx2x < FormMain.itemMax; idx2x++)
                                 {
                                     FormMain.saveItems[tn.Index, idx2x, 0] = rssCheckItems[idx2x, 0];
                                     FormMain.saveItems[tn.Index, idx2x, 1] = rssCheckItems[idx2x, 1];
@@ -251,7 +251,7 @@ namespace RssNewsFlash
             // rssItemsCheck and saveItems.
             TreeNode tn = treeView1.Nodes.Add(RssNewsFlash.Properties.Resources.ListTreeViewBreakingNewsList);
 
-            for (int idx = 0; idx < 100; idx++)
+            for (int idx = 0; idx < FormMain.rssItemsMax; idx++)
             {
                 if (FormMain.rssItems[idx, 1] == null)
                 {
@@ -998,12 +998,12 @@ namespace RssNewsFlash
                 else
                 {
                     int urlStart;
-                    for (int idx = 0; idx < 100; idx++)
+                    for (int idx = 0; idx < FormMain.rssItemsMax; idx++)
                     {
                         urlStart = treeView1.SelectedNode.ToolTipText.IndexOf("\n") + 1;
                         if (treeView1.SelectedNode.ToolTipText.Substring(urlStart, treeView1.SelectedNode.ToolTipText.Length - urlStart) == FormMain.rssItems[idx, 1])
                         {
-                            for (int idx2 = 0; idx2 < 100; idx2++)
+                            for (int idx2 = 0; idx2 < FormMain.itemMax; idx2++)
                             {
                                 // Only a URL found among this feed's saved items is put into the
                                 // address box.
@@ -1146,8 +1146,7 @@ namespace RssNewsFlash
             FormSetting fs = new FormSetting();
             for (int idx = 0; idx < fs.tabControl1.TabPages.Count; idx++)
             {
-                // This tab is found by the literal title "RSS".
-                if (fs.tabControl1.TabPages[idx].Text.Equals("RSS"))
+                if (fs.tabControl1.TabPages[idx].Text.Equals(RssNewsFlash.Properties.Resources.SettingTabRss))
                 {
                     fs.tabControl1.SelectedIndex = idx;
                     break;

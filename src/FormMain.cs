@@ -60,12 +60,7 @@ namespace RssNewsFlash
 
         public static string viewRssUri = "";       // 表示中のRSSリンク
 
-        /// <summary>
-        /// itemMax bounds the feed loop in RssCheckThread and rssItemsMax bounds the article loops,
-        /// but workItems and saveItems are indexed with both constants interchangeably. The two
-        /// values therefore have to stay equal.
-        /// </summary>
-        public const int itemMax = 100;             // 広告ブロック最大数
+        public const int itemMax = 100;             // RSS項目ごとの記事一覧保持数
         public const int rssItemsMax = 100;         // 設定ファイルのRSS項目一覧保持可能数
         public static string[,] rssItems;           // 設定ファイルのRSS項目一覧
 
@@ -221,7 +216,7 @@ namespace RssNewsFlash
                     // fetched. Feeds after them are skipped on every pass until a licence key
                     // appears; the key is re-read each feed.
                     int trialIdx = 0;   // 試用版動作中は3項目を上限とする
-                    for (idx = 0; idx < itemMax; idx++)
+                    for (idx = 0; idx < rssItemsMax; idx++)
                     {
                         // Set by a middle click, the settings menu or a closed balloon. It
                         // abandons the remaining feeds of this pass, and it is cleared again at
@@ -249,7 +244,7 @@ namespace RssNewsFlash
                         // startupCnt items that are actually shown get announced, and the rest are
                         // just recorded in saveItems. With startupRssCheckFlg false, the first
                         // pass records everything and announces nothing.
-                        for (int workIdx = 0; workIdx < rssItemsMax; workIdx++)
+                        for (int workIdx = 0; workIdx < itemMax; workIdx++)
                         {
 
                             // 初回起動時の過去記事表示をスキップする場合
@@ -265,7 +260,7 @@ namespace RssNewsFlash
                             {
                                 // 前回と同じRSS記事がみつかったら検索を抜ける
                                 sameFlg = false;
-                                for (int chkIdx = 0; chkIdx < rssItemsMax; chkIdx++)
+                                for (int chkIdx = 0; chkIdx < itemMax; chkIdx++)
                                 {
                                     // Items are matched by link only, against every saved link of
                                     // this feed. An item that changes position is still
@@ -383,7 +378,7 @@ namespace RssNewsFlash
                             // The saved list for this feed is replaced only when at least one item
                             // was shown in this pass. When nothing was shown, the old list stays,
                             // so items filtered out this time are compared again on the next pass.
-                            for (int i = 0; i < rssItemsMax; i++)
+                            for (int i = 0; i < itemMax; i++)
                             {
                                 saveItems[idx, i, 0] = workItems[i, 0];     // タイトル
                                 saveItems[idx, i, 1] = workItems[i, 1];     // リンク
@@ -802,7 +797,7 @@ namespace RssNewsFlash
                 //リンクURI,タイトル,投稿日を取得
                 for (int itemsIdx = 0; itemsIdx < items.Count; itemsIdx++)
                 {
-                    if (itemsIdx >= FormMain.rssItemsMax) break;   // テーブルサイズ最大を超えていたら次に進まない。
+                    if (itemsIdx >= FormMain.itemMax) break;   // テーブルサイズ最大を超えていたら次に進まない。
 
                     // RSS速報着信情報それぞれの取得項目（Atom,RDF）
                     workItems[itemsIdx, 0] = null;  // RSS表示文言
@@ -1003,9 +998,9 @@ namespace RssNewsFlash
 
                 // workItems is reused for every feed in a pass. Slots past this feed's last item
                 // are cleared, or the previous feed's headlines would be compared and shown under
-                // this one. With more than rssItemsMax items this loop does not run, because every
+                // this one. With more than itemMax items this loop does not run, because every
                 // slot was filled above.
-                for (int itemsIdx = items.Count; itemsIdx < FormMain.rssItemsMax; itemsIdx++)
+                for (int itemsIdx = items.Count; itemsIdx < FormMain.itemMax; itemsIdx++)
                 {
                     // 上記で記事一覧に格納しなかったクリアしてない項目を消す
                     workItems[itemsIdx, 0] = null;
@@ -1031,7 +1026,7 @@ namespace RssNewsFlash
                 // With every slot cleared, the caller sees a null link at slot 0. Nothing is
                 // announced, doneChkFlg stays false, and the saved list for this feed is kept
                 // until a later fetch succeeds.
-                for (int i = 0; i < rssItemsMax; i++)
+                for (int i = 0; i < itemMax; i++)
                 {
                     // 上記で記事一覧に格納しなかったクリアしてない項目を消す
                     workItems[i, 0] = null;

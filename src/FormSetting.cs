@@ -157,7 +157,7 @@ namespace RssNewsFlash
 		private void RssOrHtmItemAdd(string uri, string sitename, string username, string password)
 		{
 			// The work table holds 100 rows, so the list is capped at 100 feeds.
-			if ( listViewRss.Items.Count >= 100 ) {
+			if ( listViewRss.Items.Count >= FormMain.rssItemsMax ) {
 				if (LocalizationHelper.IsJapanese) {
 					MessageBox.Show("これ以上RSSを追加することはできません。", "RSSの追加", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				} else {
@@ -265,7 +265,7 @@ namespace RssNewsFlash
 			// The limit check in RssOrHtmItemAdd runs once for all the links ticked in
 			// FormSelectRss, so the table may be full here. A new entry then gets idx 100, and
 			// storing it fails into the catch below with a message.
-			for(int i = 0; i < 100; i++)
+			for(int i = 0; i < FormMain.rssItemsMax; i++)
 			{
 				if(rssItemsWork[i, 1] == null)
 				{
@@ -389,7 +389,7 @@ namespace RssNewsFlash
 		private void refListView()
 		{
 			listViewRss.Items.Clear();
-			for(int i=0;i<100;i++)
+			for(int i=0;i<FormMain.rssItemsMax;i++)
 			{
 				// The first row with a null name ends the list. Every routine that changes the
 				// table keeps entries packed from index 0 so that no entry comes after a gap.
@@ -538,7 +538,7 @@ namespace RssNewsFlash
 				// copied but then overwritten by the next kept row. At the first null row, slot n
 				// is cleared so that the list ends there. With rows A, B(marked), C, the result is
 				// A, C, then null.
-				for(int i = 0;i < 100; i++)
+				for(int i = 0;i < FormMain.rssItemsMax; i++)
 				{
 					if(rssItemsWork[i, 0] == null)
 					{
@@ -561,7 +561,7 @@ namespace RssNewsFlash
 					}
 				}
 				// A full table has no null row, and the rows after slot n still hold copies.
-				for(; n < 100; n++)
+				for(; n < FormMain.rssItemsMax; n++)
 				{
 					rssItemsWork[n, 0] = null;
 					rssItemsWork[n, 1] = null;
@@ -591,10 +591,10 @@ namespace RssNewsFlash
 		private void FormSetting_Load(object sender, EventArgs e)
 		{
 			//RSS一覧ワーク作成
-			rssItemsWork = new string[100, 4];
-			rssItemsCheckWork = new bool[100];
+			rssItemsWork = new string[FormMain.rssItemsMax, 4];
+			rssItemsCheckWork = new bool[FormMain.rssItemsMax];
 			int i;
-			for(i = 0;i<100;i++)
+			for(i = 0;i<FormMain.rssItemsMax;i++)
 			{
 				if(FormMain.rssItems[i, 0] == null)
 				{
@@ -837,13 +837,13 @@ namespace RssNewsFlash
 		{
 			//RSS一覧（並べ替えたRSSも前回チェック時の記事をURLで引き継ぐ）
 			string[,,] newSaveItems = new string[FormMain.rssItemsMax, FormMain.itemMax, 3];
-			for(int i = 0; i < 100; i++)
+			for(int i = 0; i < FormMain.rssItemsMax; i++)
 			{
 				if(rssItemsWork[i, 1] == null)
 				{
 					break;
 				}
-				for(int old = 0; old < 100; old++)
+				for(int old = 0; old < FormMain.rssItemsMax; old++)
 				{
 					if(FormMain.rssItems[old, 1] == null)
 					{
@@ -862,7 +862,7 @@ namespace RssNewsFlash
 				}
 			}
 			// 最後の行より後ろはワークがnullなのでそのままnullになる
-			for(int i = 0; i < 100; i++)
+			for(int i = 0; i < FormMain.rssItemsMax; i++)
 			{
 				FormMain.rssItems[i, 0] = rssItemsWork[i, 0];
 				FormMain.rssItems[i, 1] = rssItemsWork[i, 1];
