@@ -609,12 +609,10 @@ namespace RssNewsFlash
                 {
                     var procInfo = new System.Diagnostics.ProcessStartInfo();
                     procInfo.FileName = aplFile;
-                    string arg = aplArg;
                     // In the argument template, $M is the headline, $U the link and $T the item
                     // date. This $T is not the $T of rssTitle. Each value is inserted already
                     // quoted by QuoteArgument, in one pass, so a token inside a value stays text.
-                    arg = Regex.Replace(aplArg, @"\$[MUT]", m => QuoteArgument(m.Value == "$M" ? message : m.Value == "$U" ? url : datetime));
-                    procInfo.Arguments = arg;
+                    procInfo.Arguments = Regex.Replace(aplArg, @"\$[MUT]", m => QuoteArgument(m.Value == "$M" ? message : m.Value == "$U" ? url : datetime));
                     if (true == aplHideFlg)
                     {
                         procInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
@@ -1013,9 +1011,9 @@ namespace RssNewsFlash
             {
                 FormMain.MainForm.notifyIcon1.Icon = FormMain.warningIcon;
                 if (LocalizationHelper.IsJapanese)
-                    errorMessage = "RSSの読み込み処理に失敗しました。\n(" + FormMain.rssItems[idx, 1] + ")\n\n" + ex.Message.ToString();
+                    errorMessage = "RSSの読み込み処理に失敗しました。\n(" + FormMain.rssItems[idx, 1] + ")\n\n" + ex.Message;
                 else
-                    errorMessage = "RSS loading process failed.\n(" + FormMain.rssItems[idx, 1] + ")\n\n" + ex.Message.ToString();
+                    errorMessage = "RSS loading process failed.\n(" + FormMain.rssItems[idx, 1] + ")\n\n" + ex.Message;
 
                 viewRssUri = "";    // Uri指定していると起動しちゃうので
 
@@ -1075,7 +1073,7 @@ namespace RssNewsFlash
                 int sleepTime = 10 - scrollSpeed % 10;
                 // With scrollSpeed 30, sleepTime is 10 − 0 = 10 ms and offsetRate is 4 px per
                 // step. With 25 they are 5 ms and 3 px. Speeds 0–9 move 1 px per step.
-                int offsetRate = System.Convert.ToInt32(scrollSpeed / 10 + 1);
+                int offsetRate = scrollSpeed / 10 + 1;
 
                 // スクロール位置の設定
                 for (int x = maxWidth; x > (0 - (labelDummy.Width + 100)); x -= offsetRate)
@@ -1232,7 +1230,7 @@ namespace RssNewsFlash
             }
 
             // RSS設定ファイル読み込み（items）
-            xElement = (XmlElement)xdoc.DocumentElement;        // setting
+            xElement = xdoc.DocumentElement;        // setting
             try
             {
                 // The <rss> elements are read from every <items> element found, in document order.
@@ -2183,7 +2181,7 @@ namespace RssNewsFlash
                     attrFormTop.Value = fLstClass.top.ToString();
                     attrFormWidth.Value = fLstClass.width.ToString();
                     attrFormHeight.Value = fLstClass.height.ToString();
-                    attrFormState.Value = fLstClass.state.ToString();
+                    attrFormState.Value = fLstClass.state;
                     attrSplitX.Value = fLstClass.splitX.ToString();
                     attrSplitY.Value = fLstClass.splitY.ToString();
                     node.Attributes.Append(attrFormLeft);
@@ -2228,7 +2226,7 @@ namespace RssNewsFlash
                 node.Attributes.Append(attrConvGmt);
 
                 XmlAttribute attrWebBrowserExe = doc.CreateAttribute("webBrowser"); // Webブラウザ
-                attrWebBrowserExe.Value = FormMain.webBrowserExe.ToString();
+                attrWebBrowserExe.Value = FormMain.webBrowserExe;
                 node.Attributes.Append(attrWebBrowserExe);
 
                 nodeSetting.AppendChild(node);
@@ -2762,10 +2760,10 @@ namespace RssNewsFlash
             catch (Exception ex)
             {
                 if (LocalizationHelper.IsJapanese)
-                    MessageBox.Show("記事一覧の表示に失敗しました。\n\n" + ex.Message.ToString(),
+                    MessageBox.Show("記事一覧の表示に失敗しました。\n\n" + ex.Message,
                                     Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 else
-                    MessageBox.Show("Failed to display the article list.\n\n" + ex.Message.ToString(),
+                    MessageBox.Show("Failed to display the article list.\n\n" + ex.Message,
                                     Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }

@@ -376,11 +376,11 @@ namespace RssNewsFlash
 			{
 				if (LocalizationHelper.IsJapanese)
 				{
-					MessageBox.Show("指定されたRSSの読み込み処理に失敗しました。\n" + uri + "\n\n"+ er.Message.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show("指定されたRSSの読み込み処理に失敗しました。\n" + uri + "\n\n"+ er.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 				else
 				{
-					MessageBox.Show("The process of loading the specified RSS failed.\n" + uri + "\n\n" + er.Message.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show("The process of loading the specified RSS failed.\n" + uri + "\n\n" + er.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
 		}
@@ -646,7 +646,7 @@ namespace RssNewsFlash
 			buttonFuchiColor.Enabled = fuchiFlg;
 
 			//ふちサイズ状態
-			numericUpDownFuchiSize.Value = (decimal)FormMain.fuchiSize;
+			numericUpDownFuchiSize.Value = FormMain.fuchiSize;
 			numericUpDownFuchiSize.Enabled = fuchiFlg;
 
 			//アンチエイリアスチェック状態
@@ -699,8 +699,8 @@ namespace RssNewsFlash
 			checkBoxHide.Checked = aplHideFlg;
 
 			//Rss取得間隔・表示時間
-			numericUpDownCheckMin.Value = (decimal)FormMain.checkMin;
-			numericUpDownViewSec.Value = (decimal)FormMain.viewSec;
+			numericUpDownCheckMin.Value = FormMain.checkMin;
+			numericUpDownViewSec.Value = FormMain.viewSec;
 
 			//当日分のみ
 			checkBoxTodayOnly.Checked = FormMain.todayOnlyFlg;
@@ -762,7 +762,7 @@ namespace RssNewsFlash
 
 			//繰り返し表示
 			checkBoxRepeatDisplay.Checked = FormMain.repeatDisplayFlg;
-			numericUpDownRepeatDisplayCnt.Value = (decimal)FormMain.repeatDisplayCnt;
+			numericUpDownRepeatDisplayCnt.Value = FormMain.repeatDisplayCnt;
 			labelRepeatDisplay1.Enabled = checkBoxRepeatDisplay.Checked;
 			labelRepeatDisplay2.Enabled = checkBoxRepeatDisplay.Checked;
 			numericUpDownRepeatDisplayCnt.Enabled = checkBoxRepeatDisplay.Checked;
@@ -806,8 +806,8 @@ namespace RssNewsFlash
 			//起動時処理
 			checkBoxStartup.Checked = FormMain.startupRssCheckFlg;
 			checkBoxStartupSleep.Checked = FormMain.startupSleepFlg;
-			numericUpDownStartup.Value = (decimal)FormMain.startupCnt;
-			numericUpDownStartupSleep.Value = (decimal)FormMain.startupSleepTime;
+			numericUpDownStartup.Value = FormMain.startupCnt;
+			numericUpDownStartupSleep.Value = FormMain.startupSleepTime;
 			appName = "RssNewsFlash";
 			checkBoxAddStartup.Checked = StartupHelper.IsRegistered();
 
