@@ -96,10 +96,10 @@ namespace RssNewsFlash
         public static bool antiAliaFlg = true;      // フォント描画品質（False:シングルビット,True:アンチエイリアス）
 
         /// <summary>
-        /// In the shown drawing code, EllipsisCharacter trimming and the label-height window apply
+        /// In the drawing code, EllipsisCharacter trimming and the label-height window apply
         /// only when this is 2. Every other value draws untrimmed in a full-screen-height window.
         /// </summary>
-        public static int ellipsisCharacterType = 1;// 字幕表示の表記（1:末尾を"…"で省略表示,2:文章が字幕枠からはみ出した場合は見切れるまで表示）
+        public static int ellipsisCharacterType = 1;// 字幕表示の表記（1:文章が字幕枠からはみ出した場合は見切れるまで表示,2:末尾を"…"で省略表示）
 
         public static bool scrollFlg = false;       // 字幕スクロールフラグ
         public static int scrollSpeed = 30;         // 字幕スクロールスピード
